@@ -15,8 +15,14 @@ namespace dbprocessUI
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The split wizard reads its step ticks from the current database as it loads, so a
+        /// database is chosen first when none is active.
+        /// </summary>
         private void buttonDataSplit_Click(object sender, System.EventArgs e)
         {
+            if (string.IsNullOrEmpty(Common.DBConnectionInfo.Instance.dataBaseName) && new DbConne().ShowDialog() != DialogResult.OK)
+                return;
             new DataSplitWizard().Show();
         }
 

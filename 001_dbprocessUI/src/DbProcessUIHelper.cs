@@ -110,7 +110,7 @@ namespace dbprocessUI
             using (IDbConnection conn = db.GetConnection(DataBase.BuildConnectionString(server, dataBaseName, user, password)))
             {
                 DataSet snap = db.ExecuteDataset(conn, CommandType.Text, "SELECT TABLE_NAME, COLUMN_NAME, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, IS_NULLABLE FROM INFORMATION_SCHEMA.COLUMNS ORDER BY TABLE_NAME, ORDINAL_POSITION");
-                snap.DataSetName = "DbSnap";
+                snap.DataSetName = "DbSnapshot";
                 snap.Tables[0].TableName = "Columns";
                 foreach (DataColumn column in snap.Tables[0].Columns)
                     column.ColumnMapping = MappingType.Attribute;

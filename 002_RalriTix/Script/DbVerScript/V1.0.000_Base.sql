@@ -1,0 +1,1 @@
+-- Base tables of version V1.0.000; brought in by the dbsnaps snapshot.

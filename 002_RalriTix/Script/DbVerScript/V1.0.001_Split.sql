@@ -1,0 +1,1 @@
+-- Split columns of version V1.0.001 (Company cut dates, split flags); brought in by the dbsnaps snapshot.

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace RalriTix.Tests
+{
+    /// <summary>
+    /// Drives the program's windows through their own controls. While a test runs, a timer answers
+    /// every window that opens: message boxes are closed and their texts kept, and other windows are
+    /// handed to the answer the test gave for their type.
+    /// </summary>
+    public class Ui : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        private readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
+        private readonly HashSet<Form> answered = new HashSet<Form>();
+        private readonly Timer timer = new Timer();
+
+        public Ui()
+        {
+            timer.Interval = 50;
+            timer.Tick += delegate { Answer(); };
+            timer.Start();
+        }
+
+        public void On<T>(Action<T> answer) where T : Form
+        {
+            answers[typeof(T)] = form => answer((T)form);
+        }
+
+        private void Answer()
+        {
+            foreach (Form form in new List<Form>(OpenForms()))
+            {
+                if (answered.Contains(form) || !form.Visible)
+                    continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    answered.Add(form);
+                    Messages.Add(MessageText(form));
+                    form.Close();
+                    continue;
+                }
+                for (Type type = form.GetType(); type != null; type = type.BaseType)
+                    if (answers.ContainsKey(type))
+                    {
+                        answered.Add(form);
+                        answers[type](form);
+                        break;
+                    }
+            }
+        }
+
+        private static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form form in Application.OpenForms)
+                yield return form;
+        }
+
+        private static string MessageText(Form box)
+        {
+            foreach (FieldInfo field in box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (field.FieldType == typeof(string) && field.Name.Contains("text"))
+                    return (string)field.GetValue(box);
+            return box.Text;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Type(Form form, string textBox, string text)
+        {
+            Get<Control>(form, textBox).Text = text;
+        }
+
+        /// <summary>Fills the connection dialog and presses OK.</summary>
+        public static void Connect(Form dbConne, string server, string database)
+        {
+            Type(dbConne, "txtServer", server);
+            Type(dbConne, "txtDataBase", database);
+            Type(dbConne, "txtUser", "sa");
+            Type(dbConne, "txtPassword", "sa");
+            Click(dbConne, "buttonOK");
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}

@@ -283,7 +283,7 @@ namespace dbprocessUI
 
         private void removeTabPage()
         {
-            foreach (TabPage tb in tabControlSplitWizard.TabPages)
+            foreach (TabPage tb in new System.Collections.ArrayList(tabControlSplitWizard.TabPages))
             {
                 tabControlSplitWizard.TabPages.Remove(tb);
             }
@@ -475,7 +475,6 @@ namespace dbprocessUI
         private void buttonExit_Click(object sender, System.EventArgs e)
         {
             Close();
-            Show();
         }
 
         /// <summary>

@@ -17,9 +17,13 @@ namespace dbprocessUI
     /// </summary>
     public class DbProcessUIHelper
     {
+        /// <summary>
+        /// The program's folder, where its shipped data lies: the folder of the application domain,
+        /// which is Application.StartupPath for the program and the test folder for its tests.
+        /// </summary>
         public static string getAppStartupPath()
         {
-            return Application.StartupPath;
+            return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
         }
 
         public static string getDBSnapFilePath()
@@ -95,7 +99,7 @@ namespace dbprocessUI
 
         private static string columnType(DataRow row)
         {
-            string type = row["DATA_TYPE"].ToString(), length = row.Table.Columns.Contains("CHARACTER_MAXIMUM_LENGTH") ? row["CHARACTER_MAXIMUM_LENGTH"].ToString() : string.Empty;
+            string type = row["DATA_TYPE"].ToString(), length = row["CHARACTER_MAXIMUM_LENGTH"].ToString();
             if (type == "decimal" || type == "numeric")
                 return type + "(" + row["NUMERIC_PRECISION"] + "," + row["NUMERIC_SCALE"] + ")";
             return length == string.Empty ? type : type + "(" + (length == "-1" ? "MAX" : length) + ")";
@@ -119,7 +123,7 @@ namespace dbprocessUI
                 version.Rows.Add(getDBSnapVersionName());
                 string folder = getAppStartupPath() + "\\DbSnapScript\\" + dataBaseName;
                 Directory.CreateDirectory(folder);
-                snap.WriteXml(folder + "\\dbsnap.xml");
+                snap.WriteXml(folder + "\\dbsnap.xml", XmlWriteMode.WriteSchema);
             }
             return true;
         }

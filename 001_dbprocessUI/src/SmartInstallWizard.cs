@@ -745,7 +745,7 @@ namespace dbprocessUI
         /// </summary>
         private void removeTabPage()
         {
-            foreach (TabPage tabPage in tabControl1.TabPages)
+            foreach (TabPage tabPage in new System.Collections.ArrayList(tabControl1.TabPages))
             {
                 tabControl1.TabPages.Remove(tabPage);
             }

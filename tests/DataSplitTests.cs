@@ -114,5 +114,49 @@ namespace RalriTix.Tests
             Assert.Equal("T5", Rows(folder, "acc", "SELECT VoTDSDetId FROM VoTDSDet"));
             Assert.Equal(4L, Db.Scalar(folder, "acc", "SELECT COUNT(*) FROM VoMast"));
         }
+
+        [Fact]
+        public void StepOneAndStepFourRefuse()
+        {
+            string folder = Db.NewFolder();
+            Db.Create(folder, "acc", "CREATE TABLE SplitProcess (SplitProcessId varchar(20), Description varchar(200), IsProcessed int)");
+            Common.DBConnectionInfo.Instance.dataSourceName = folder;
+            Common.DBConnectionInfo.Instance.dataBaseName = "acc";
+            using (Ui ui = new Ui())
+            using (DataSplitWizard wizard = new DataSplitWizard())
+            {
+                wizard.Show();
+                TabControl pages = Ui.Get<TabControl>(wizard, "tabControlSplitWizard");
+                DateTimePicker splitDate = Ui.Get<DateTimePicker>(wizard, "dtpSplitDt");
+                string[][] refusals =
+                {
+                    new[] { "", "acc", "sa", "2014-03-31", "Select DataBase AC dbname is invalid" },
+                    new[] { folder, "", "sa", "2014-03-31", "Select DataBase AC dbname is invalid" },
+                    new[] { folder, "acc", "", "2014-03-31", "Select DataBase AC dbname is invalid" },
+                    new[] { folder, " AC ", "sa", "2014-03-31", "Select DataBase AC dbname is invalid" },
+                    new[] { folder, "AcWeb", "sa", "2014-03-31", "Select DataBase AC dbname is invalid" },
+                    new[] { folder, "acc", "sa", "2014-03-30", "Split Date should be Financial Year End Date" },
+                    new[] { folder, "acc", "sa", DateTime.Today.Year + "-03-31", "Split Year should be Lesser then  " + (DateTime.Today.Year - 2) },
+                };
+                foreach (string[] refusal in refusals)
+                {
+                    Ui.Type(wizard, "txtServer", refusal[0]);
+                    Ui.Type(wizard, "txtDataBase", refusal[1]);
+                    Ui.Type(wizard, "txtUsername", refusal[2]);
+                    splitDate.Value = DateTime.Parse(refusal[3]);
+                    Ui.Click(wizard, "buttonNext");
+                    Assert.Equal(refusal[4], ui.Messages[ui.Messages.Count - 1]);
+                    Assert.Equal("A1", pages.SelectedTab.Name);
+                    Assert.False(Ui.Get<CheckBox>(wizard, "checkBoxStep1").Checked);
+                }
+                Assert.Equal(refusals.Length, ui.Messages.Count);
+
+                // The pages all show until Next is first pressed: Process on step 4 waits for steps 1 to 3.
+                pages.SelectedTab = Ui.Get<TabPage>(wizard, "A4");
+                Ui.Click(wizard, "cmdStep4Process");
+                Assert.Equal("Process Previous Stage before doing this step", ui.Messages[ui.Messages.Count - 1]);
+                Assert.False(Ui.Get<CheckBox>(wizard, "checkBoxRemoveVoucherTrigger").Checked);
+            }
+        }
     }
 }

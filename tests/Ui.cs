@@ -45,11 +45,24 @@ namespace RalriTix.Tests
                 for (Type type = form.GetType(); type != null; type = type.BaseType)
                     if (answers.ContainsKey(type))
                     {
+                        // The answer runs from the message loop, so that the timer answers the
+                        // windows that it opens in turn.
                         answered.Add(form);
-                        answers[type](form);
+                        form.BeginInvoke(answers[type], form);
                         break;
                     }
             }
+        }
+
+        /// <summary>Answers the next file dialog: types the path and presses Open (or Save).</summary>
+        public void OnFileDialog(string path)
+        {
+            answers[typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)] = form =>
+            {
+                object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
         }
 
         private static IEnumerable<Form> OpenForms()

@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using dbprocessUI;
+using Xunit;
+
+namespace RalriTix.Tests
+{
+    public class InstallTests
+    {
+        private static SmartInstallWizard OpenFromMain(DbProcess main, int mode)
+        {
+            ((Button)main.Controls.Find("buttonInstall" + mode, true)[0]).PerformClick();
+            Application.DoEvents();
+            SmartInstallWizard wizard = null;
+            foreach (Form form in Application.OpenForms)
+                wizard = form as SmartInstallWizard ?? wizard;
+            Assert.Equal(mode, wizard.dbProcessType);
+            return wizard;
+        }
+
+        /// <summary>Step 2: creates the databases, tests the connection and creates the user.</summary>
+        private static void CreateDatabases(Ui ui, SmartInstallWizard wizard, string folder, string name)
+        {
+            Ui.Type(wizard, "txtServerName", folder);
+            Ui.Type(wizard, "txtNewDBName", name);
+            Ui.Type(wizard, "txtDBUserName", "sa");
+            Ui.Type(wizard, "txtDBPassword", "sa");
+            Ui.Type(wizard, "txtNewDBLocation", folder);
+            Ui.Click(wizard, "buttonCreateNewDB");
+            ui.On<DbConne>(dbConne => Ui.Connect(dbConne, folder, name));
+            Ui.Click(wizard, "buttonTestConnection");
+            Assert.Equal("Test connection succeeded", ui.Messages[ui.Messages.Count - 1]);
+            Ui.Click(wizard, "buttonCreateUser");
+        }
+
+        private static string Rows(string folder, string database, string sql)
+        {
+            DataTable table = Db.Query(folder, database, sql);
+            string[] rows = new string[table.Rows.Count];
+            for (int i = 0; i < rows.Length; i++)
+                rows[i] = string.Join(" ", Array.ConvertAll(table.Rows[i].ItemArray, v => v.ToString()));
+            return string.Join("; ", rows);
+        }
+
+        private static void AssertFinished(SmartInstallWizard wizard)
+        {
+            Assert.Equal("New DataBase And It's Necessary Data Updation successfully completed", Ui.Get<Label>(wizard, "labelStatusMsg").Text);
+            Assert.Equal("A6", Ui.Get<TabControl>(wizard, "tabControl1").SelectedTab.Name);
+        }
+
+        [Fact]
+        public void BranchInstallRunsEveryStep()
+        {
+            string folder = Db.NewFolder();
+            using (Ui ui = new Ui())
+            using (DbProcess main = new DbProcess())
+            {
+                main.Show();
+                SmartInstallWizard wizard = OpenFromMain(main, 1);
+                CreateDatabases(ui, wizard, folder, "BANKDB01");
+                Ui.Click(wizard, "buttonNext");
+                Ui.Click(wizard, "buttonNext");
+
+                Ui.Type(wizard, "textBoxA3LocId", "BR1");
+                Ui.Type(wizard, "textBoxCompanyName", "MY BANK");
+                Ui.Type(wizard, "textBoxCusomerID", "C1");
+                Ui.Get<ComboBox>(wizard, "cmbCompanyType").SelectedValue = 3;
+                Ui.Click(wizard, "buttonNext");
+                Ui.Get<CheckBox>(wizard, "checkBoxInstallFromBegining").Checked = true;
+                Ui.Click(wizard, "buttonNext");
+                AssertFinished(wizard);
+                Assert.Equal(new[] { "Test connection succeeded" }, ui.Messages);
+            }
+
+            Assert.Equal("PartyImage", Rows(folder, "BANKDB01_P", "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES"));
+            Assert.Equal(28, Db.Query(folder, "BANKDB01", "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES").Rows.Count);
+            Assert.Equal("BANKDB01 ogle ogle db_owner", Rows(folder, "master", "SELECT * FROM users"));
+            Assert.Equal("COMP_BR1 MY BANK BR1 BR1 BR1 C1 V1.0.001 V1.0.001 3 #B 1 1 1",
+                Rows(folder, "BANKDB01", "SELECT CompanyID, CompanyName, ActivePhID, LocId, PhId, AisCustomerId, MajorVer, ScriptVer, CompanyType, SoftwareId, UserLmt, SupportTeamId, AuthorisedPC IS NOT NULL FROM Company"));
+            Assert.Equal("V1.0.001_Split.sql", Rows(folder, "BANKDB01", "SELECT ScriptName FROM OneTimeScript"));
+            Assert.Equal("#BANK BR1 BR1; #CASH BR1 BR1; #LOAN BR1 BR1; #PL BR1 BR1; #SHARE BR1 BR1",
+                Rows(folder, "BANKDB01", "SELECT AcMastID, LocId, PhId FROM AcMast ORDER BY AcMastID"));
+            Assert.Equal("#VOUCHER BR1", Rows(folder, "BANKDB01", "SELECT NoConfigId, LocId FROM NoConfig"));
+            Assert.Equal(3L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM MenuItem"));
+            Assert.Equal("admin BR1 ", Rows(folder, "BANKDB01", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
+            Assert.Equal("BR1 IsInstallFromBegining 1", Rows(folder, "BANKDB01", "SELECT LocID, Name, Value FROM Parameter"));
+            Assert.Equal(0L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME NOT IN (SELECT TABLE_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE COLUMN_NAME = 'OID')"));
+        }
+
+        [Fact]
+        public void HeadOfficeInstallImportsTheExportedMasterXML()
+        {
+            string folder = Db.NewFolder(), masterXml = Path.Combine(folder, "master.xml");
+            Db.Create(folder, "HODB0001");
+            string error = string.Empty;
+            Assert.True(DbProcessUIHelper.compareAndSyncDbSnap(folder, "HODB0001", "sa", "sa", ref error), error);
+            Db.Run(folder, "HODB0001", "INSERT INTO LocSec VALUES ('HO', 'HEAD OFFICE', 1, 0, 'HO')", "INSERT INTO LocSec VALUES ('BR2', 'BRANCH 2', 1, 0, 'HO')",
+                "INSERT INTO LocSec VALUES ('S1', 'SECTION 1', 0, 1, 'HO')",
+                "INSERT INTO Company (CompanyID, CompanyName, ActivePhID, ActiveSecId, AisCustomerId, CompanyType, SoftwareId, SupportTeamId) VALUES ('COMP_HO', 'HO BANK', 'HO', 'S1', 'C9', 2, '#B', 3)");
+            using (Ui ui = new Ui())
+            using (DbProcess main = new DbProcess())
+            {
+                main.Show();
+                SmartInstallWizard wizard = OpenFromMain(main, 2);
+                Assert.Equal("A1", Ui.Get<TabControl>(wizard, "tabControl1").SelectedTab.Name);
+                ui.On<DbConne>(dbConne => Ui.Connect(dbConne, folder, "HODB0001"));
+                ui.On<ExportXMLNew>(export =>
+                {
+                    Ui.Click(export, "buttonConnect");
+                    ui.OnFileDialog(masterXml);
+                    Ui.Click(export, "buttonBrowse");
+                    Ui.Click(export, "buttonExport");
+                    export.Close();
+                });
+                Ui.Click(wizard, "buttonCreateNewMasterXML");
+                Assert.Equal("Master XML File created", ui.Messages[0]);
+                Ui.Click(wizard, "buttonNext");
+                Assert.True(Ui.Get<CheckBox>(wizard, "checkBoxCreateNewMasterXML").Checked);
+
+                CreateDatabases(ui, wizard, folder, "BRDB0002");
+                Ui.Click(wizard, "buttonNext");
+                Ui.Click(wizard, "buttonNext");
+
+                ui.OnFileDialog(masterXml);
+                Ui.Click(wizard, "buttonNewCoXMLFile");
+                Assert.Equal(masterXml, Ui.Get<TextBox>(wizard, "textBoxNewCoMastXMLFile").Text);
+                Assert.Equal("S1", Ui.Get<ComboBox>(wizard, "comboBoxA3SecID").SelectedValue);
+                Assert.Equal("C9", Ui.Get<TextBox>(wizard, "textBoxCusomerID").Text);
+                Assert.Equal(2, Ui.Get<ComboBox>(wizard, "cmbCompanyType").SelectedValue);
+                Assert.Equal("3", Ui.Get<ComboBox>(wizard, "cmbSupportTeamId").SelectedValue);
+                ComboBox location = Ui.Get<ComboBox>(wizard, "comboBoxA3LocID");
+                Assert.Equal(2, location.Items.Count);
+                location.SelectedValue = "BR2";
+                Ui.Type(wizard, "textBoxCompanyName", "BRANCH BANK");
+                Ui.Click(wizard, "buttonNext");
+                Ui.Click(wizard, "buttonNext");
+                AssertFinished(wizard);
+            }
+
+            Assert.Equal("COMP_BR2 BR2 S1 C9 2 3", Rows(folder, "BRDB0002", "SELECT CompanyID, ActivePhID, ActiveSecId, AisCustomerId, CompanyType, SupportTeamId FROM Company"));
+            Assert.Equal("BR2 BRANCH 2; HO HEAD OFFICE; S1 SECTION 1", Rows(folder, "BRDB0002", "SELECT LocSecId, Name FROM LocSec ORDER BY LocSecId"));
+            Assert.Equal("admin BR2 S1", Rows(folder, "BRDB0002", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
+            Assert.Equal(0L, Db.Scalar(folder, "BRDB0002", "SELECT COUNT(*) FROM AcMast"));
+        }
+    }
+}

@@ -144,5 +144,89 @@ namespace RalriTix.Tests
             Assert.Equal("admin BR2 S1", Rows(folder, "BRDB0002", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
             Assert.Equal(0L, Db.Scalar(folder, "BRDB0002", "SELECT COUNT(*) FROM AcMast"));
         }
+
+        /// <summary>Sets each field, presses the button and checks the message; the page stays.</summary>
+        private static void AssertRefusals(Ui ui, SmartInstallWizard wizard, string button, string page, string[][] refusals)
+        {
+            foreach (string[] refusal in refusals)
+            {
+                for (int i = 0; i + 2 < refusal.Length; i += 2)
+                    Ui.Type(wizard, refusal[i], refusal[i + 1]);
+                Ui.Click(wizard, button);
+                Assert.Equal(refusal[refusal.Length - 1], ui.Messages[ui.Messages.Count - 1]);
+                Assert.Equal(page, Ui.Get<TabControl>(wizard, "tabControl1").SelectedTab.Name);
+            }
+        }
+
+        [Fact]
+        public void StepsTwoThreeAndFourRefuse()
+        {
+            string folder = Db.NewFolder(), snaps = DbProcessUIHelper.getDBSnapFilePath(), imageSnaps = DbProcessUIHelper.getImageDBSnapFilePath();
+            using (Ui ui = new Ui())
+            {
+                using (SmartInstallWizard wizard = new SmartInstallWizard())
+                {
+                    wizard.dbProcessType = 1;
+                    wizard.Show();
+                    AssertRefusals(ui, wizard, "buttonCreateNewDB", "A2", new[]
+                    {
+                        new[] { "txtServerName", "", "Enter Server Name" },
+                        new[] { "txtServerName", folder, "Enter New Database Name" },
+                        new[] { "txtNewDBName", "BANK01", "Database Name should be in 8 to 15 digit" },
+                        new[] { "txtNewDBName", "BANKDATABASE0001", "Database Name should be in 8 to 15 digit" },
+                        new[] { "txtNewDBName", "BANKDB01", "Enter DataBase User Name" },
+                        new[] { "txtDBUserName", "sa", "Enter DataBase User Password" },
+                        new[] { "txtDBPassword", "sa", "Select New Database File Location" },
+                    });
+                    Assert.False(File.Exists(Path.Combine(folder, "BANKDB01.db")));
+                    Ui.Type(wizard, "txtNewDBLocation", folder);
+                    Ui.Click(wizard, "buttonCreateNewDB");
+                    ui.On<DbConne>(dbConne => Ui.Connect(dbConne, folder, "BANKDB01_P"));
+                    Ui.Click(wizard, "buttonTestConnection");
+                    Assert.Equal("Wrong connection,Created database and connected database is not same,Reconnect it", ui.Messages[ui.Messages.Count - 1]);
+                    Assert.False(Ui.Get<Button>(wizard, "buttonCreateUser").Enabled);
+                    ui.On<DbConne>(dbConne => Ui.Connect(dbConne, folder, "BANKDB01"));
+                    Ui.Click(wizard, "buttonTestConnection");
+                    Ui.Click(wizard, "buttonCreateUser");
+                    Ui.Click(wizard, "buttonNext");
+
+                    AssertRefusals(ui, wizard, "buttonNext", "A3", new[]
+                    {
+                        new[] { "txtDBSnapFile", "", "Select Database Snap File Path" },
+                        new[] { "txtDBSnapFile", snaps + "\\", "Selected DataBase Snap Path is not valid" },
+                        new[] { "txtDBSnapFile", snaps, "textBoxImageSnapFile", "", "Select Image DataBase Snap File Path" },
+                        new[] { "textBoxImageSnapFile", snaps, "Selected Image DataBase Snap Path is not valid" },
+                    });
+                    Assert.Equal(0L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES"));
+                    Ui.Type(wizard, "textBoxImageSnapFile", imageSnaps);
+                    Ui.Click(wizard, "buttonNext");
+
+                    Ui.Get<ComboBox>(wizard, "cmbCompanyType").SelectedValue = 3;
+                    AssertRefusals(ui, wizard, "buttonNext", "A4", new[]
+                    {
+                        new[] { "textBoxCompanyName", "", "Enter Company Name" },
+                        new[] { "textBoxCompanyName", "MY BANK", "Enter Customer ID" },
+                        new[] { "textBoxCusomerID", "C1", "cmbCompanyType", "", "Select Customer Type" },
+                    });
+                    Assert.Equal(0L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM Company"));
+                }
+
+                // A database that stands already is not made again: the wizard stops on its status page.
+                using (SmartInstallWizard wizard = new SmartInstallWizard())
+                {
+                    wizard.dbProcessType = 1;
+                    wizard.Show();
+                    Ui.Type(wizard, "txtServerName", folder);
+                    Ui.Type(wizard, "txtNewDBName", "BANKDB01");
+                    Ui.Type(wizard, "txtDBUserName", "sa");
+                    Ui.Type(wizard, "txtDBPassword", "sa");
+                    Ui.Type(wizard, "txtNewDBLocation", folder);
+                    Ui.Click(wizard, "buttonCreateNewDB");
+                    Assert.Equal("New Blank DataBase Creation Failed", Ui.Get<Label>(wizard, "labelStatusMsg").Text);
+                    Assert.Contains("already exists", Ui.Get<TextBox>(wizard, "txtLogFile").Text);
+                    Assert.False(Ui.Get<Button>(wizard, "buttonNext").Enabled);
+                }
+            }
+        }
     }
 }

@@ -223,6 +223,7 @@ namespace SqlStandIn
         {
             literals.Clear();
             string sql = literal.Replace(CommandText, l => { literals.Add(l.Value.TrimStart('N')); return "\u0001" + (literals.Count - 1) + "\u0001"; });
+            sql = Regex.Replace(sql, @"--[^\n]*|/\*.*?\*/", " ", RegexOptions.Singleline);
             Match m;
             if ((m = Match(sql, @"^CREATE\s+DATABASE\s+" + Name)).Success)
                 CreateDatabase(Unbracket(m.Groups[1].Value));

@@ -106,25 +106,22 @@ namespace dbprocessUI
         }
 
         /// <summary>
-        /// Writes the database's tables and columns as a snapshot to DbSnapScript\&lt;db&gt;.
+        /// Writes the database's tables and columns as a snapshot, in the shipped snapshot's format
+        /// and version, to DbSnapScript\&lt;db&gt;.
         /// </summary>
         public bool createDbSnap(string server, string user, string password, string dataBaseName)
         {
             DataBase db = new DataBase();
+            DataSet snap = xmlToDataSet(getDBSnapFilePath() + "\\dbsnap.xml");
+            snap.Tables["Columns"].Clear();
             using (IDbConnection conn = db.GetConnection(DataBase.BuildConnectionString(server, dataBaseName, user, password)))
             {
-                DataSet snap = db.ExecuteDataset(conn, CommandType.Text, "SELECT TABLE_NAME, COLUMN_NAME, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, IS_NULLABLE FROM INFORMATION_SCHEMA.COLUMNS ORDER BY TABLE_NAME, ORDINAL_POSITION");
-                snap.DataSetName = "DbSnapshot";
-                snap.Tables[0].TableName = "Columns";
-                foreach (DataColumn column in snap.Tables[0].Columns)
-                    column.ColumnMapping = MappingType.Attribute;
-                DataTable version = snap.Tables.Add("DbSnap");
-                version.Columns.Add("Version", typeof(string), string.Empty).ColumnMapping = MappingType.Attribute;
-                version.Rows.Add(getDBSnapVersionName());
-                string folder = getAppStartupPath() + "\\DbSnapScript\\" + dataBaseName;
-                Directory.CreateDirectory(folder);
-                snap.WriteXml(folder + "\\dbsnap.xml", XmlWriteMode.WriteSchema);
+                foreach (DataRow row in db.ExecuteDataset(conn, CommandType.Text, "SELECT TABLE_NAME, COLUMN_NAME, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, IS_NULLABLE FROM INFORMATION_SCHEMA.COLUMNS ORDER BY TABLE_NAME, ORDINAL_POSITION").Tables[0].Rows)
+                    snap.Tables["Columns"].ImportRow(row);
             }
+            string folder = getAppStartupPath() + "\\DbSnapScript\\" + dataBaseName;
+            Directory.CreateDirectory(folder);
+            snap.WriteXml(folder + "\\dbsnap.xml", XmlWriteMode.WriteSchema);
             return true;
         }
 
@@ -229,17 +226,32 @@ namespace dbprocessUI
         }
 
         /// <summary>
-        /// "0" protects the exe config's connectionStrings; any other value unprotects them.
+        /// "0" protects the exe config's connectionStrings; any other value unprotects them. The
+        /// config is written beside itself first, so a failure (Mono cannot save a protected
+        /// section) is shown and leaves the config as it was.
         /// </summary>
         public static void encryptDecryptConfig(string mode)
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            ConfigurationSection section = config.ConnectionStrings;
-            if (mode == "0")
-                section.SectionInformation.ProtectSection("DataProtectionConfigurationProvider");
-            else
-                section.SectionInformation.UnprotectSection();
-            config.Save();
+            string written = config.FilePath + ".new";
+            try
+            {
+                ConfigurationSection section = config.ConnectionStrings;
+                if (mode == "0")
+                    section.SectionInformation.ProtectSection("DataProtectionConfigurationProvider");
+                else
+                    section.SectionInformation.UnprotectSection();
+                config.SaveAs(written, ConfigurationSaveMode.Modified);
+                File.Copy(written, config.FilePath, true);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("The connection strings could not be protected: " + ex.Message);
+            }
+            finally
+            {
+                File.Delete(written);
+            }
         }
     }
 }

@@ -114,26 +114,25 @@ namespace SqlStandIn
             return name.Equals("master", StringComparison.OrdinalIgnoreCase) || name.Equals("msdb", StringComparison.OrdinalIgnoreCase);
         }
 
+        private SqliteCommand Command(string sql, object[] values)
+        {
+            SqliteCommand cmd = Inner.CreateCommand();
+            cmd.CommandText = sql;
+            for (int i = 0; i < values.Length; i++)
+                cmd.Parameters.Add(new SqliteParameter("@" + i, values[i]));
+            return cmd;
+        }
+
         internal int Run(string sql, params object[] values)
         {
-            using (SqliteCommand cmd = Inner.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.Add(new SqliteParameter("@" + i, values[i]));
+            using (SqliteCommand cmd = Command(sql, values))
                 return cmd.ExecuteNonQuery();
-            }
         }
 
         internal object Scalar(string sql, params object[] values)
         {
-            using (SqliteCommand cmd = Inner.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.Add(new SqliteParameter("@" + i, values[i]));
+            using (SqliteCommand cmd = Command(sql, values))
                 return cmd.ExecuteScalar();
-            }
         }
 
         /// <summary>A connection to a system database of the same server (master or msdb).</summary>

@@ -40,15 +40,6 @@ namespace RalriTix.Tests
                 "INSERT INTO VoTDSDet VALUES ('T1', 'VM1', 5)", "INSERT INTO VoTDSDet VALUES ('T5', 'VM5', 3)");
         }
 
-        private static string Rows(string folder, string database, string sql)
-        {
-            DataTable table = Db.Query(folder, database, sql);
-            string[] rows = new string[table.Rows.Count];
-            for (int i = 0; i < rows.Length; i++)
-                rows[i] = string.Join(" ", Array.ConvertAll(table.Rows[i].ItemArray, v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : v.ToString()));
-            return string.Join("; ", rows);
-        }
-
         [Fact]
         public void SplitRunsEveryStepFromTheMainWindow()
         {
@@ -99,19 +90,19 @@ namespace RalriTix.Tests
                 Assert.True(wizard.IsDisposed);
             }
 
-            Assert.Equal("2014-03-31 acc_2014", Rows(folder, "acc", "SELECT PrevCutDt, PREVDBNAME FROM Company"));
-            Assert.Equal("2014-03-31 acc", Rows(folder, "acc_2014", "SELECT NEXTCUTDT, NEXTDBNAME FROM Company"));
+            Assert.Equal("2014-03-31 acc_2014", Db.Rows(folder, "acc", "SELECT PrevCutDt, PREVDBNAME FROM Company"));
+            Assert.Equal("2014-03-31 acc", Db.Rows(folder, "acc_2014", "SELECT NEXTCUTDT, NEXTDBNAME FROM Company"));
             Assert.Equal(5L, Db.Scalar(folder, "acc_2014", "SELECT COUNT(*) FROM Voucher"));
             Assert.Equal(0L, Db.Scalar(folder, "acc", "SELECT COUNT(*) FROM sqlite_master WHERE type = 'trigger'"));
-            Assert.Equal("P1 1 2013-04-01; P2 0 ", Rows(folder, "acc", "SELECT PartyMastId, IsBorrower, BorrowDt FROM PartyExtra ORDER BY PartyMastId"));
-            Assert.Equal("#L1 1; #L2 0; #SAV 0", Rows(folder, "acc", "SELECT AcMastID, SplitFlag FROM AcMast ORDER BY AcMastID"));
+            Assert.Equal("P1 1 2013-04-01; P2 0 ", Db.Rows(folder, "acc", "SELECT PartyMastId, IsBorrower, BorrowDt FROM PartyExtra ORDER BY PartyMastId"));
+            Assert.Equal("#L1 1; #L2 0; #SAV 0", Db.Rows(folder, "acc", "SELECT AcMastID, SplitFlag FROM AcMast ORDER BY AcMastID"));
             Assert.Equal("SP1 2014-02-28 100 40 HO S1; SP2 2014-03-31 0 25 HO S1",
-                Rows(folder, "acc", "SELECT BillNo, Dt, TotDr, TotCr, LocID, SecID FROM BillMast WHERE Pfix = 'SP' ORDER BY BillNo"));
+                Db.Rows(folder, "acc", "SELECT BillNo, Dt, TotDr, TotCr, LocID, SecID FROM BillMast WHERE Pfix = 'SP' ORDER BY BillNo"));
             Assert.Equal("SP1 #CASH #CASH 100 40 140; SP2 #PL  0 25 25",
-                Rows(folder, "acc", "SELECT b.BillNo, v.AcMastId, v.AcHeadId, v.Dr, v.Cr, v.Amt FROM Voucher v JOIN BillMast b ON b.BillMastID = v.BillMastId ORDER BY b.BillNo"));
-            Assert.Equal("V4 0; V5 0", Rows(folder, "acc", "SELECT VoucherId, SplitFlag FROM Voucher WHERE BillMastId IS NULL ORDER BY VoucherId"));
-            Assert.Equal("D4", Rows(folder, "acc", "SELECT VoLoanDetId FROM VoLoanDet"));
-            Assert.Equal("T5", Rows(folder, "acc", "SELECT VoTDSDetId FROM VoTDSDet"));
+                Db.Rows(folder, "acc", "SELECT b.BillNo, v.AcMastId, v.AcHeadId, v.Dr, v.Cr, v.Amt FROM Voucher v JOIN BillMast b ON b.BillMastID = v.BillMastId ORDER BY b.BillNo"));
+            Assert.Equal("V4 0; V5 0", Db.Rows(folder, "acc", "SELECT VoucherId, SplitFlag FROM Voucher WHERE BillMastId IS NULL ORDER BY VoucherId"));
+            Assert.Equal("D4", Db.Rows(folder, "acc", "SELECT VoLoanDetId FROM VoLoanDet"));
+            Assert.Equal("T5", Db.Rows(folder, "acc", "SELECT VoTDSDetId FROM VoTDSDet"));
             Assert.Equal(4L, Db.Scalar(folder, "acc", "SELECT COUNT(*) FROM VoMast"));
         }
 

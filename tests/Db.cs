@@ -64,5 +64,15 @@ namespace RalriTix.Tests
                 return cmd.ExecuteScalar();
             }
         }
+
+        /// <summary>The rows as text: values joined by spaces, dates as yyyy-MM-dd, rows by "; ".</summary>
+        public static string Rows(string folder, string database, string sql)
+        {
+            DataTable table = Query(folder, database, sql);
+            string[] rows = new string[table.Rows.Count];
+            for (int i = 0; i < rows.Length; i++)
+                rows[i] = string.Join(" ", Array.ConvertAll(table.Rows[i].ItemArray, v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : v.ToString()));
+            return string.Join("; ", rows);
+        }
     }
 }

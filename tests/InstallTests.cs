@@ -35,15 +35,6 @@ namespace RalriTix.Tests
             Ui.Click(wizard, "buttonCreateUser");
         }
 
-        private static string Rows(string folder, string database, string sql)
-        {
-            DataTable table = Db.Query(folder, database, sql);
-            string[] rows = new string[table.Rows.Count];
-            for (int i = 0; i < rows.Length; i++)
-                rows[i] = string.Join(" ", Array.ConvertAll(table.Rows[i].ItemArray, v => v.ToString()));
-            return string.Join("; ", rows);
-        }
-
         private static void AssertFinished(SmartInstallWizard wizard)
         {
             Assert.Equal("New DataBase And It's Necessary Data Updation successfully completed", Ui.Get<Label>(wizard, "labelStatusMsg").Text);
@@ -74,18 +65,18 @@ namespace RalriTix.Tests
                 Assert.Equal(new[] { "Test connection succeeded" }, ui.Messages);
             }
 
-            Assert.Equal("PartyImage", Rows(folder, "BANKDB01_P", "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES"));
+            Assert.Equal("PartyImage", Db.Rows(folder, "BANKDB01_P", "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES"));
             Assert.Equal(28, Db.Query(folder, "BANKDB01", "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES").Rows.Count);
-            Assert.Equal("BANKDB01 ogle ogle db_owner", Rows(folder, "master", "SELECT * FROM users"));
+            Assert.Equal("BANKDB01 ogle ogle db_owner", Db.Rows(folder, "master", "SELECT * FROM users"));
             Assert.Equal("COMP_BR1 MY BANK BR1 BR1 BR1 C1 V1.0.001 V1.0.001 3 #B 1 1 1",
-                Rows(folder, "BANKDB01", "SELECT CompanyID, CompanyName, ActivePhID, LocId, PhId, AisCustomerId, MajorVer, ScriptVer, CompanyType, SoftwareId, UserLmt, SupportTeamId, AuthorisedPC IS NOT NULL FROM Company"));
-            Assert.Equal("V1.0.001_Split.sql", Rows(folder, "BANKDB01", "SELECT ScriptName FROM OneTimeScript"));
+                Db.Rows(folder, "BANKDB01", "SELECT CompanyID, CompanyName, ActivePhID, LocId, PhId, AisCustomerId, MajorVer, ScriptVer, CompanyType, SoftwareId, UserLmt, SupportTeamId, AuthorisedPC IS NOT NULL FROM Company"));
+            Assert.Equal("V1.0.001_Split.sql", Db.Rows(folder, "BANKDB01", "SELECT ScriptName FROM OneTimeScript"));
             Assert.Equal("#BANK BR1 BR1; #CASH BR1 BR1; #LOAN BR1 BR1; #PL BR1 BR1; #SHARE BR1 BR1",
-                Rows(folder, "BANKDB01", "SELECT AcMastID, LocId, PhId FROM AcMast ORDER BY AcMastID"));
-            Assert.Equal("#VOUCHER BR1", Rows(folder, "BANKDB01", "SELECT NoConfigId, LocId FROM NoConfig"));
+                Db.Rows(folder, "BANKDB01", "SELECT AcMastID, LocId, PhId FROM AcMast ORDER BY AcMastID"));
+            Assert.Equal("#VOUCHER BR1", Db.Rows(folder, "BANKDB01", "SELECT NoConfigId, LocId FROM NoConfig"));
             Assert.Equal(3L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM MenuItem"));
-            Assert.Equal("admin BR1 ", Rows(folder, "BANKDB01", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
-            Assert.Equal("BR1 IsInstallFromBegining 1", Rows(folder, "BANKDB01", "SELECT LocID, Name, Value FROM Parameter"));
+            Assert.Equal("admin BR1 ", Db.Rows(folder, "BANKDB01", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
+            Assert.Equal("BR1 IsInstallFromBegining 1", Db.Rows(folder, "BANKDB01", "SELECT LocID, Name, Value FROM Parameter"));
             Assert.Equal(0L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME NOT IN (SELECT TABLE_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE COLUMN_NAME = 'OID')"));
         }
 
@@ -139,9 +130,9 @@ namespace RalriTix.Tests
                 AssertFinished(wizard);
             }
 
-            Assert.Equal("COMP_BR2 BR2 S1 C9 2 3", Rows(folder, "BRDB0002", "SELECT CompanyID, ActivePhID, ActiveSecId, AisCustomerId, CompanyType, SupportTeamId FROM Company"));
-            Assert.Equal("BR2 BRANCH 2; HO HEAD OFFICE; S1 SECTION 1", Rows(folder, "BRDB0002", "SELECT LocSecId, Name FROM LocSec ORDER BY LocSecId"));
-            Assert.Equal("admin BR2 S1", Rows(folder, "BRDB0002", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
+            Assert.Equal("COMP_BR2 BR2 S1 C9 2 3", Db.Rows(folder, "BRDB0002", "SELECT CompanyID, ActivePhID, ActiveSecId, AisCustomerId, CompanyType, SupportTeamId FROM Company"));
+            Assert.Equal("BR2 BRANCH 2; HO HEAD OFFICE; S1 SECTION 1", Db.Rows(folder, "BRDB0002", "SELECT LocSecId, Name FROM LocSec ORDER BY LocSecId"));
+            Assert.Equal("admin BR2 S1", Db.Rows(folder, "BRDB0002", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
             Assert.Equal(0L, Db.Scalar(folder, "BRDB0002", "SELECT COUNT(*) FROM AcMast"));
         }
 

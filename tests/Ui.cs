@@ -8,7 +8,8 @@ namespace RalriTix.Tests
     /// <summary>
     /// Drives the program's windows through their own controls. While a test runs, a timer answers
     /// every window that opens: message boxes are closed and their texts kept, and other windows are
-    /// handed to the answer the test gave for their type.
+    /// handed to the answer the test gave for their type. An exception that a window throws in the
+    /// message loop is kept with the messages.
     /// </summary>
     public class Ui : IDisposable
     {
@@ -22,6 +23,12 @@ namespace RalriTix.Tests
             timer.Interval = 50;
             timer.Tick += delegate { Answer(); };
             timer.Start();
+            Application.ThreadException += KeepException;
+        }
+
+        private void KeepException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Messages.Add(e.Exception.ToString());
         }
 
         public void On<T>(Action<T> answer) where T : Form
@@ -90,9 +97,12 @@ namespace RalriTix.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        /// <summary>Presses the button as a user does: focuses it, clicks, then lets the message loop run.</summary>
         public static void Click(Form form, string button)
         {
-            Get<Button>(form, button).PerformClick();
+            Button pressed = Get<Button>(form, button);
+            pressed.Focus();
+            pressed.PerformClick();
             Application.DoEvents();
         }
 
@@ -114,6 +124,7 @@ namespace RalriTix.Tests
         public void Dispose()
         {
             timer.Dispose();
+            Application.ThreadException -= KeepException;
         }
     }
 }

@@ -283,6 +283,9 @@ namespace dbprocessUI
 
         private void removeTabPage()
         {
+            // The pressed button sits on a page that goes: the focus leaves it first, or Mono
+            // paints a tab that is gone.
+            tabControlSplitWizard.Focus();
             foreach (TabPage tb in new System.Collections.ArrayList(tabControlSplitWizard.TabPages))
             {
                 tabControlSplitWizard.TabPages.Remove(tb);

@@ -61,7 +61,7 @@ namespace dbprocessUI
             Label result = new Label();
             result.Text = text;
             result.Location = new System.Drawing.Point(12, y + 3);
-            result.Size = new System.Drawing.Size(80, 13);
+            result.AutoSize = true;
             return result;
         }
 

@@ -94,7 +94,7 @@ namespace dbprocessUI
             this.txtXMLFile.Size = new System.Drawing.Size(320, 20);
             this.buttonBrowse = button("buttonBrowse", "....", 338, 46, this.buttonBrowse_Click);
             this.buttonExport = button("buttonExport", "Export", 12, 80, this.buttonExport_Click);
-            this.ClientSize = new System.Drawing.Size(400, 120);
+            this.ClientSize = new System.Drawing.Size(425, 120);
             this.Controls.AddRange(new Control[] { this.buttonConnect, this.txtXMLFile, this.buttonBrowse, this.buttonExport });
             this.Name = "ExportXMLNew";
             this.Text = "Export Master XML";

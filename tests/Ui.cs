@@ -64,11 +64,18 @@ namespace RalriTix.Tests
         /// <summary>Answers the next file dialog: types the path and presses Open (or Save).</summary>
         public void OnFileDialog(string path)
         {
+            // Mono opens the dialog in the folder kept in ~/.mono/mwf_config by an earlier run, which
+            // may be gone: it opens in the path's own folder instead.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public)
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", System.IO.Path.GetDirectoryName(path) });
             answers[typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)] = form =>
             {
                 object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                // A dialog that refuses the path is cancelled, so that the test fails instead of waiting.
+                if (form.Visible)
+                    form.Close();
             };
         }
 

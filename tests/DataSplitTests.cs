@@ -52,7 +52,7 @@ namespace RalriTix.Tests
             {
                 ui.On<DbConne>(dbConne => Ui.Connect(dbConne, folder, "acc"));
                 main.Show();
-                ((Button)main.Controls.Find("buttonDataSplit", true)[0]).PerformClick();
+                Ui.Click((Button)main.Controls.Find("buttonDataSplit", true)[0]);
                 DataSplitWizard wizard = null;
                 foreach (Form form in Application.OpenForms)
                     wizard = form as DataSplitWizard ?? wizard;

@@ -11,8 +11,7 @@ namespace RalriTix.Tests
     {
         private static SmartInstallWizard OpenFromMain(DbProcess main, int mode)
         {
-            ((Button)main.Controls.Find("buttonInstall" + mode, true)[0]).PerformClick();
-            Application.DoEvents();
+            Ui.Click((Button)main.Controls.Find("buttonInstall" + mode, true)[0]);
             SmartInstallWizard wizard = null;
             foreach (Form form in Application.OpenForms)
                 wizard = form as SmartInstallWizard ?? wizard;

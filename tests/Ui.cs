@@ -104,10 +104,14 @@ namespace RalriTix.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        /// <summary>Presses the button as a user does: focuses it, clicks, then lets the message loop run.</summary>
         public static void Click(Form form, string button)
         {
-            Button pressed = Get<Button>(form, button);
+            Click(Get<Button>(form, button));
+        }
+
+        /// <summary>Presses the button as a user does: focuses it, clicks, then lets the message loop run.</summary>
+        public static void Click(Button pressed)
+        {
             pressed.Focus();
             pressed.PerformClick();
             Application.DoEvents();

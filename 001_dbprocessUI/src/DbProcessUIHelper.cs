@@ -217,12 +217,18 @@ namespace dbprocessUI
 
         /// <summary>
         /// Imports the shipped built-in XML (menu items and the admin user) into the active
-        /// database.
+        /// database. The admin user is for a new database: one that has users, as on an upgrade,
+        /// keeps them.
         /// </summary>
         public static bool updateInBuiltXML(Form owner)
         {
             string errorMsg = string.Empty;
-            return new DbProcessDataHelper().importAnyMasterDataSet(xmlToDataSet(getAppStartupPath() + "\\InBuiltXML\\InBuiltXML.xml"), ref errorMsg);
+            DataSet inBuilt = xmlToDataSet(getAppStartupPath() + "\\InBuiltXML\\InBuiltXML.xml");
+            DataBase db = new DataBase();
+            using (IDbConnection conn = db.GetConnection())
+                if (Convert.ToInt32(db.ExecuteScalar(conn, CommandType.Text, "SELECT COUNT(*) FROM AppUser")) > 0)
+                    inBuilt.Tables.Remove("AppUser");
+            return new DbProcessDataHelper().importAnyMasterDataSet(inBuilt, ref errorMsg);
         }
 
         /// <summary>

@@ -100,10 +100,36 @@ namespace RalriTix.Tests
                 Db.Rows(folder, "acc", "SELECT BillNo, Dt, TotDr, TotCr, LocID, SecID FROM BillMast WHERE Pfix = 'SP' ORDER BY BillNo"));
             Assert.Equal("SP1 #CASH #CASH 100 40 140; SP2 #PL  0 25 25",
                 Db.Rows(folder, "acc", "SELECT b.BillNo, v.AcMastId, v.AcHeadId, v.Dr, v.Cr, v.Amt FROM Voucher v JOIN BillMast b ON b.BillMastID = v.BillMastId ORDER BY b.BillNo"));
+            Assert.Equal(2L, Db.Scalar(folder, "acc", "SELECT COUNT(*) FROM Voucher v JOIN BillMast b ON b.BillMastID = v.BillMastId WHERE v.EDt = b.Edt"));
             Assert.Equal("V4 0; V5 0", Db.Rows(folder, "acc", "SELECT VoucherId, SplitFlag FROM Voucher WHERE BillMastId IS NULL ORDER BY VoucherId"));
             Assert.Equal("D4", Db.Rows(folder, "acc", "SELECT VoLoanDetId FROM VoLoanDet"));
             Assert.Equal("T5", Db.Rows(folder, "acc", "SELECT VoTDSDetId FROM VoTDSDet"));
             Assert.Equal(4L, Db.Scalar(folder, "acc", "SELECT COUNT(*) FROM VoMast"));
+        }
+
+        [Fact]
+        public void StepFourKeepsTheVouchersWhenTheSummaryFails()
+        {
+            string folder = Db.NewFolder();
+            Seed(folder);
+            // Steps 1 to 3 are done, and the database has no Narration table to take the summaries.
+            Db.Run(folder, "acc", "UPDATE SplitProcess SET IsProcessed = 1", "INSERT INTO SplitProcess VALUES ('#STEP3', 'Restore', 1)", "DROP TABLE Narration");
+            Common.DBConnectionInfo.Instance.dataSourceName = folder;
+            Common.DBConnectionInfo.Instance.dataBaseName = "acc";
+            using (Ui ui = new Ui())
+            using (DataSplitWizard wizard = new DataSplitWizard())
+            {
+                wizard.Show();
+                Ui.Get<DateTimePicker>(wizard, "dtpSplitDt").Value = new DateTime(2014, 3, 31);
+                Ui.Get<TabControl>(wizard, "tabControlSplitWizard").SelectedTab = Ui.Get<TabPage>(wizard, "A4");
+                Ui.Click(wizard, "cmdStep4Process");
+                Assert.True(Ui.Get<CheckBox>(wizard, "checkBoxUpdateSplitFlagVoucher").Checked);
+                Assert.False(Ui.Get<CheckBox>(wizard, "checkBoxInsertSummaryVoucher").Checked);
+                Assert.False(Ui.Get<CheckBox>(wizard, "CheckBoxCleanUpTable").Checked);
+                Assert.False(Ui.Get<Button>(wizard, "buttonNext").Enabled);
+            }
+            Assert.Equal("V1 1; V2 1; V3 1; V4 0; V5 0", Db.Rows(folder, "acc", "SELECT VoucherId, SplitFlag FROM Voucher WHERE BillMastId IS NULL ORDER BY VoucherId"));
+            Assert.Equal("D1; D4", Db.Rows(folder, "acc", "SELECT VoLoanDetId FROM VoLoanDet ORDER BY VoLoanDetId"));
         }
 
         [Fact]

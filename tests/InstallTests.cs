@@ -135,6 +135,40 @@ namespace RalriTix.Tests
             Assert.Equal(0L, Db.Scalar(folder, "BRDB0002", "SELECT COUNT(*) FROM AcMast"));
         }
 
+        [Fact]
+        public void UpgradeConnectsFirstAndKeepsTheHomeLocation()
+        {
+            string folder = Db.NewFolder();
+            Db.Create(folder, "WEBDB001");
+            string error = string.Empty;
+            Assert.True(DbProcessUIHelper.compareAndSyncDbSnap(folder, "WEBDB001", "sa", "sa", ref error), error);
+            Db.Run(folder, "WEBDB001", "INSERT INTO Company (CompanyID, ActivePhID) VALUES ('COMP_BR1', 'BR1')",
+                "INSERT INTO AppUser (AppUserId, UserName, HomeLocID, HomeSecID) VALUES ('#ADMIN', 'admin', 'BR1', '')");
+            using (Ui ui = new Ui())
+            using (DbProcess main = new DbProcess())
+            {
+                main.Show();
+                SmartInstallWizard wizard = OpenFromMain(main, 7);
+                Ui.Type(wizard, "txtServerName", folder);
+                Ui.Type(wizard, "txtNewDBName", "WEBDB001");
+                Ui.Type(wizard, "txtDBUserName", "sa");
+                Ui.Type(wizard, "txtDBPassword", "sa");
+                ui.On<DbConne>(dbConne => Ui.Click(dbConne, "buttonCancel"));
+                Ui.Click(wizard, "buttonNext");
+                Assert.Equal("A2", Ui.Get<TabControl>(wizard, "tabControl1").SelectedTab.Name);
+
+                ui.On<DbConne>(dbConne => Ui.Connect(dbConne, folder, "WEBDB001"));
+                Ui.Click(wizard, "buttonNext");
+                Ui.Click(wizard, "buttonNext");
+                Assert.Equal("A5", Ui.Get<TabControl>(wizard, "tabControl1").SelectedTab.Name);
+                Ui.Click(wizard, "buttonNext");
+                AssertFinished(wizard);
+            }
+
+            Assert.Equal("admin BR1 ", Db.Rows(folder, "WEBDB001", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
+            Assert.Equal(3L, Db.Scalar(folder, "WEBDB001", "SELECT COUNT(*) FROM MenuItem"));
+        }
+
         /// <summary>Sets each field, presses the button and checks the message; the page stays.</summary>
         private static void AssertRefusals(Ui ui, SmartInstallWizard wizard, string button, string page, string[][] refusals)
         {

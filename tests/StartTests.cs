@@ -68,9 +68,9 @@ namespace RalriTix.Tests
                 Assert.Equal("FormToAdvUser: FormToAdvUser", Open(ui, "/U"));
                 Assert.Equal("XmlToDb: XmlToDb", Open(ui, "/X"));
 
-                // A key whose database can't be opened: the message shows and the window still opens.
+                // A key whose database can't be opened: the message shows and no window opens.
                 File.Delete(Path.Combine(folder, "BANKDB01.db"));
-                Assert.Equal("ImageSend: ImageSend", Open(ui, "/SI", "StandIn", "SqlStandIn", "SQL"));
+                Assert.Null(Open(ui, "/SI", "StandIn", "SqlStandIn", "SQL"));
                 Assert.Contains("Cannot open database \"BANKDB01\"", Assert.Single(ui.Messages));
             }
         }

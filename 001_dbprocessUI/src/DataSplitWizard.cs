@@ -483,7 +483,8 @@ namespace dbprocessUI
         /// <summary>
         /// Runs the split on the current database as a chain of steps. Each step opens its own
         /// connection and catches its own errors, so a failed step disables Next, but the steps
-        /// after it still run. Steps 1 to 3 must all be ticked first.
+        /// after it still run, except the clean-up after a failed summary step. Steps 1 to 3 must
+        /// all be ticked first.
         /// </summary>
         private void cmdStep4Process_Click(object sender, System.EventArgs e)
         {
@@ -705,14 +706,14 @@ namespace dbprocessUI
                         {
                             strErrorMsg = "Insert into  Voucher (VoucherId,SLNo,BillMastId,Dt,VcTypeSubId,VoTrTypeId, PrefixId,AcMastId,AcHeadId,AcSubId,Dr,Cr,amt,Pt,PtAccount, PtDrCr,PtPreFix,PtSubAc,DescAcMastId,descAcSubId,LocId,SecId, " +
                                 " VatClassId,R,T,BId,tm,HasChild,VcTypeId,EDt,remark, flag,MandiMastId,PhId,CqLeafNo,VoMastId,CCTrId,CCMastID,Tno) " +
-                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVocehrtype + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "', null ,null," + decCrAmt + "," + decDrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + dtEntry + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
+                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVocehrtype + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "', null ,null," + decCrAmt + "," + decDrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + strDate + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
 
                         }
                         else
                         {
                             strErrorMsg = "Insert into  Voucher (VoucherId,SLNo,BillMastId,Dt,VcTypeSubId,VoTrTypeId, PrefixId,AcMastId,AcHeadId,AcSubId,Dr,Cr,amt,Pt,PtAccount, PtDrCr,PtPreFix,PtSubAc,DescAcMastId,descAcSubId,LocId,SecId, " +
                                 " VatClassId,R,T,BId,tm,HasChild,VcTypeId,EDt,remark, flag,MandiMastId,PhId,CqLeafNo,VoMastId,CCTrId,CCMastID,Tno) " +
-                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVocehrtype + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "','" + dr["AcHeadId"].ToString() + "',null," + decCrAmt + "," + decDrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + dtEntry + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
+                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVocehrtype + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "','" + dr["AcHeadId"].ToString() + "',null," + decCrAmt + "," + decDrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + strDate + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
 
 
                         }
@@ -738,7 +739,9 @@ namespace dbprocessUI
                 {
                     setStatusPage("Split Voucher Updation Failure", Ex.Message, false);
                     buttonNext.Enabled = false;
-                    
+                    // The clean-up below deletes the flagged vouchers, so it must not run
+                    // when their summaries were not all posted.
+                    return;
                 }
 
             }

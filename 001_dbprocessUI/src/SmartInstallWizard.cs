@@ -15,8 +15,9 @@ namespace dbprocessUI
     {
         /// <summary>
         /// majorVer is set on page A3 and written to the company row on A4, where it also picks the
-        /// DbVerScript files. m_HomeLocID and m_HomeSecID are set on A4 and used on A5. Skipping a
-        /// page leaves these fields unset for the later pages.
+        /// DbVerScript files. m_HomeLocID and m_HomeSecID are set on A4 (on A2 for the upgrade,
+        /// which skips A4) and used on A5. Skipping a page leaves these fields unset for the later
+        /// pages.
         /// </summary>
         string majorVer, m_Dir, m_HomeLocID, m_HomeSecID;
         /// <summary>
@@ -385,6 +386,17 @@ namespace dbprocessUI
                         if (blnisErrorFound)
                         {
                             buttonTestConnection_Click(null, null);
+                            // Only a passed test unlocks the user button. A cancelled or wrong
+                            // connection keeps the wizard on A2.
+                            blnisErrorFound = buttonCreateUser.Enabled;
+                        }
+                        if (blnisErrorFound)
+                        {
+                            // The upgrade keeps its company, whose location is the home location.
+                            // As in mode 6, there is no section.
+                            BusinessHelper.setCompanyInfo(string.Empty);
+                            m_HomeLocID = Settings.companyInfo.ActivePHID;
+                            m_HomeSecID = String.Empty;
                         }
                     }
                 }
@@ -531,7 +543,7 @@ namespace dbprocessUI
                             }
                             DbProcessDataHelper objHelper = new DbProcessDataHelper();
                             string connStr = @"Data Source=" + DBConnectionInfo.Instance.dataSourceName + ";UID=" + DBConnectionInfo.Instance.userID +
-                                ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=True";
+                                ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=" + radioButtonDBISYes.Checked;
                             // The flag is not changed here, so the later steps run whatever this
                             // call did.
                             if (blnisErrorFound && chkOID.Checked)
@@ -612,7 +624,7 @@ namespace dbprocessUI
                             {
                                 
                                 string connSTR = @"Data Source=" + DBConnectionInfo.Instance.dataSourceName + ";UID=" + DBConnectionInfo.Instance.userID +
-                                    ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=True";
+                                    ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=" + radioButtonDBISYes.Checked;
                                 string Filepath = Application.StartupPath + "\\Script\\General Scripts\\kannadaFields.sql";
                                 // A failure here only shows a message. The flag stays true and the
                                 // later steps still run.
@@ -634,7 +646,7 @@ namespace dbprocessUI
                                 System.Windows.Forms.MessageBox.Show("Please run the command < aspnet_regsql > in Visual Studio Command Prompt before Process Appusers script", "SmartWap");
                                 
                                 string connSTR = @"Data Source=" + DBConnectionInfo.Instance.dataSourceName + ";UID=" + DBConnectionInfo.Instance.userID +
-                                    ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=True";
+                                    ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=" + radioButtonDBISYes.Checked;
                                 
                                 objHelper.migrateAppUserToASPUsers(connSTR);
                                 setProcessMsg("Convertion of AppUsers to AspUsers successfully completed");
@@ -958,7 +970,6 @@ namespace dbprocessUI
                 setStatusPage("Database user creation failed", strErrMsg);
             
             labelMSg.Visible = false;
-            buttonNext.Enabled = true;
         }
 
         /// <summary>

@@ -107,8 +107,7 @@ namespace RalriTix
 
 					/* ADD connection info in the Connection List */
 					DataAccess.DataBase.AddConnectionKey(connectionKey, connProvider, connProviderType);
-					// A failed activation is only shown in a message box. Startup continues and
-					// still loads the company info.
+					// A failed activation is shown in a message box, and no window opens.
 					try
 					{
 						DataAccess.DataBase.setActiveConnection(connectionKey);
@@ -116,6 +115,7 @@ namespace RalriTix
 					catch(Exception ex)
 					{
 						MessageBox.Show(ex.ToString());
+						return;
 					}
 					BusinessHelper.setCompanyInfo(Common.Settings.companyInfo.ActivePHID);
 

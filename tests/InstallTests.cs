@@ -161,12 +161,15 @@ namespace RalriTix.Tests
                 Ui.Click(wizard, "buttonNext");
                 Ui.Click(wizard, "buttonNext");
                 Assert.Equal("A5", Ui.Get<TabControl>(wizard, "tabControl1").SelectedTab.Name);
+                Ui.Get<CheckBox>(wizard, "checkBoxUpCommonAc").Checked = true;
                 Ui.Click(wizard, "buttonNext");
                 AssertFinished(wizard);
             }
 
             Assert.Equal("admin BR1 ", Db.Rows(folder, "WEBDB001", "SELECT UserName, HomeLocID, HomeSecID FROM AppUser"));
             Assert.Equal(3L, Db.Scalar(folder, "WEBDB001", "SELECT COUNT(*) FROM MenuItem"));
+            Assert.Equal("#BANK BR1 BR1; #CASH BR1 BR1; #LOAN BR1 BR1; #PL BR1 BR1; #SHARE BR1 BR1",
+                Db.Rows(folder, "WEBDB001", "SELECT AcMastID, LocId, PhId FROM AcMast ORDER BY AcMastID"));
         }
 
         /// <summary>Sets each field, presses the button and checks the message; the page stays.</summary>

@@ -392,10 +392,12 @@ namespace dbprocessUI
                         }
                         if (blnisErrorFound)
                         {
-                            // The upgrade keeps its company, whose location is the home location.
-                            // As in mode 6, there is no section.
+                            // The upgrade keeps its company, whose location is the home location
+                            // and goes in the skipped A4's location box. As in mode 6, there is no
+                            // section.
                             BusinessHelper.setCompanyInfo(string.Empty);
-                            m_HomeLocID = Settings.companyInfo.ActivePHID;
+                            textBoxA3LocId.Text = Settings.companyInfo.ActivePHID;
+                            m_HomeLocID = textBoxA3LocId.Text;
                             m_HomeSecID = String.Empty;
                         }
                     }

@@ -12,10 +12,7 @@ namespace RalriTix.Tests
         /// <summary>A database at the shipped snapshot with two months of vouchers, a closed bill and a loan account.</summary>
         private static void Seed(string folder)
         {
-            Db.Create(folder, "acc");
-            string error = string.Empty;
-            Assert.True(DbProcessUIHelper.compareAndSyncDbSnap(folder, "acc", "sa", "sa", ref error), error);
-            Db.Run(folder, "acc",
+            Db.CreateAtSnapshot(folder, "acc",
                 "INSERT INTO Company (CompanyID, ActivePhID, LocId, PhId) VALUES ('COMP_HO', 'HO', 'HO', 'HO')",
                 "INSERT INTO SplitProcess VALUES ('#STEP1', 'Connected', 1)", "INSERT INTO SplitProcess VALUES ('#STEP2', 'Backup', 0)",
                 "INSERT INTO AcMast (AcMastID, Account, Type, R, T, PartyMastId, AcOpenDt, BillMastId, SplitFlag) VALUES ('#L1', 'LOAN OF P1', 3, 0, 0, 'P1', '2013-04-01', 'B1', 1)",

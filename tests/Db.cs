@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using dbprocessUI;
 using SqlStandIn;
+using Xunit;
 
 namespace RalriTix.Tests
 {
@@ -28,6 +30,15 @@ namespace RalriTix.Tests
         {
             File.Delete(Path.Combine(folder, database + ".db"));
             Run(folder, "master", "CREATE DATABASE [" + database + "]");
+            Run(folder, database, statements);
+        }
+
+        /// <summary>Creates the database, brings it up to the shipped snapshot and runs the statements in it.</summary>
+        public static void CreateAtSnapshot(string folder, string database, params string[] statements)
+        {
+            Create(folder, database);
+            string error = string.Empty;
+            Assert.True(DbProcessUIHelper.compareAndSyncDbSnap(folder, database, "sa", "sa", ref error), error);
             Run(folder, database, statements);
         }
 

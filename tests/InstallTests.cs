@@ -83,10 +83,7 @@ namespace RalriTix.Tests
         public void HeadOfficeInstallImportsTheExportedMasterXML()
         {
             string folder = Db.NewFolder(), masterXml = Path.Combine(folder, "master.xml");
-            Db.Create(folder, "HODB0001");
-            string error = string.Empty;
-            Assert.True(DbProcessUIHelper.compareAndSyncDbSnap(folder, "HODB0001", "sa", "sa", ref error), error);
-            Db.Run(folder, "HODB0001", "INSERT INTO LocSec VALUES ('HO', 'HEAD OFFICE', 1, 0, 'HO')", "INSERT INTO LocSec VALUES ('BR2', 'BRANCH 2', 1, 0, 'HO')",
+            Db.CreateAtSnapshot(folder, "HODB0001", "INSERT INTO LocSec VALUES ('HO', 'HEAD OFFICE', 1, 0, 'HO')", "INSERT INTO LocSec VALUES ('BR2', 'BRANCH 2', 1, 0, 'HO')",
                 "INSERT INTO LocSec VALUES ('S1', 'SECTION 1', 0, 1, 'HO')",
                 "INSERT INTO Company (CompanyID, CompanyName, ActivePhID, ActiveSecId, AisCustomerId, CompanyType, SoftwareId, SupportTeamId) VALUES ('COMP_HO', 'HO BANK', 'HO', 'S1', 'C9', 2, '#B', 3)");
             using (Ui ui = new Ui())
@@ -139,10 +136,7 @@ namespace RalriTix.Tests
         public void UpgradeConnectsFirstAndKeepsTheHomeLocation()
         {
             string folder = Db.NewFolder();
-            Db.Create(folder, "WEBDB001");
-            string error = string.Empty;
-            Assert.True(DbProcessUIHelper.compareAndSyncDbSnap(folder, "WEBDB001", "sa", "sa", ref error), error);
-            Db.Run(folder, "WEBDB001", "INSERT INTO Company (CompanyID, ActivePhID) VALUES ('COMP_BR1', 'BR1')",
+            Db.CreateAtSnapshot(folder, "WEBDB001", "INSERT INTO Company (CompanyID, ActivePhID) VALUES ('COMP_BR1', 'BR1')",
                 "INSERT INTO AppUser (AppUserId, UserName, HomeLocID, HomeSecID) VALUES ('#ADMIN', 'admin', 'BR1', '')");
             using (Ui ui = new Ui())
             using (DbProcess main = new DbProcess())

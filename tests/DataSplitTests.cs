@@ -65,22 +65,22 @@ namespace RalriTix.Tests
 
                 Ui.Type(wizard, "txtBackUpFolder", backups);
                 Ui.Click(wizard, "cmdBackup");
-                string backup = Ui.Get<TextBox>(wizard, "textBoxBKFILEPATH").Text;
+                string backup = Ui.Get<TextBox>(wizard, "textBoxBkFilePath").Text;
                 Assert.Matches(@"\\acc\d{6,8}_\d{3,6}\.bak$", backup);
                 Assert.True(File.Exists(backup.Replace('\\', '/')));
                 Assert.NotEqual(string.Empty, Ui.Get<TextBox>(wizard, "txtFullBkup").Text);
                 Ui.Click(wizard, "buttonNext");
 
                 Ui.Type(wizard, "txtRestoreFilePath", folder);
-                Ui.Click(wizard, "buttonRESTORE");
+                Ui.Click(wizard, "buttonRestore");
                 Assert.True(File.Exists(Path.Combine(folder, "acc_2014.db")));
                 Ui.Click(wizard, "buttonNext");
 
                 Ui.Click(wizard, "cmdStep4Process");
                 Assert.Empty(ui.Messages);
-                Assert.Equal("Database Cleanup process is Completed", Ui.Get<Label>(wizard, "labelMSg").Text);
+                Assert.Equal("Database Cleanup process is Completed", Ui.Get<Label>(wizard, "labelMsg").Text);
                 foreach (string step in new[] { "checkBoxRemoveVoucherTrigger", "chkBoxUpdateBorrowerFlag", "checkBoxUpdateSplitFlagAcMast",
-                    "checkBoxUpdateSplitFlagVoucher", "checkBoxInsertSummaryVoucher", "CheckBoxCleanUpTable" })
+                    "checkBoxUpdateSplitFlagVoucher", "checkBoxInsertSummaryVoucher", "checkBoxCleanUpTable" })
                     Assert.True(Ui.Get<CheckBox>(wizard, step).Checked, step);
 
                 Ui.Click(wizard, "buttonExit");
@@ -122,7 +122,7 @@ namespace RalriTix.Tests
                 Ui.Click(wizard, "cmdStep4Process");
                 Assert.True(Ui.Get<CheckBox>(wizard, "checkBoxUpdateSplitFlagVoucher").Checked);
                 Assert.False(Ui.Get<CheckBox>(wizard, "checkBoxInsertSummaryVoucher").Checked);
-                Assert.False(Ui.Get<CheckBox>(wizard, "CheckBoxCleanUpTable").Checked);
+                Assert.False(Ui.Get<CheckBox>(wizard, "checkBoxCleanUpTable").Checked);
                 Assert.False(Ui.Get<Button>(wizard, "buttonNext").Enabled);
             }
             Assert.Equal("V1 1; V2 1; V3 1; V4 0; V5 0", Db.Rows(folder, "acc", "SELECT VoucherId, SplitFlag FROM Voucher WHERE BillMastId IS NULL ORDER BY VoucherId"));

@@ -18,7 +18,7 @@ namespace dbprocessUI
         private System.Windows.Forms.Panel panelBottom;
         private System.Windows.Forms.Button buttonPrevious;
         private System.Windows.Forms.Button buttonNext;
-        private System.Windows.Forms.Label labelMSg;
+        private System.Windows.Forms.Label labelMsg;
         private System.Windows.Forms.Button buttonExit;
 
         private System.Windows.Forms.CheckBox checkBoxStep3;
@@ -46,15 +46,15 @@ namespace dbprocessUI
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txtBackUpFolder;
         private System.Windows.Forms.Button cmdBackup;
-        private System.Windows.Forms.Button buttonBackup;
+        private System.Windows.Forms.Button buttonBackupFolderBrowse;
         private System.Windows.Forms.TextBox txtFullBkup;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TextBox textBoxBKFILEPATH;
+        private System.Windows.Forms.TextBox textBoxBkFilePath;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.TextBox textBoxNewDB;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Button buttonRESTORE;
+        private System.Windows.Forms.Button buttonRestore;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Button buttonBkFileBrowse;
         private System.Windows.Forms.TextBox txtRestoreFilePath;
@@ -67,7 +67,7 @@ namespace dbprocessUI
         private System.Windows.Forms.CheckBox checkBoxUpdateSplitFlagVoucher;
         private System.Windows.Forms.CheckBox checkBoxInsertSummaryVoucher;
         private System.Windows.Forms.CheckBox checkBoxRemoveVoucherTrigger;
-        private System.Windows.Forms.CheckBox CheckBoxCleanUpTable;
+        private System.Windows.Forms.CheckBox checkBoxCleanUpTable;
 
         private DbConne dbConne = new DbConne();
 
@@ -127,7 +127,7 @@ namespace dbprocessUI
             TabPage tabPageSelected = tabControlSplitWizard.SelectedTab;
             if (tabPageSelected != null)
             {
-                bool flag = true;
+                bool isValid = true;
 
                 if (tabPageSelected.Name == "A1")
                 {
@@ -137,16 +137,16 @@ namespace dbprocessUI
                     {
                         MessageBox.Show("Select DataBase AC dbname is invalid");
                         buttonChangeDB.Focus();
-                        flag = false;
+                        isValid = false;
                         return;
                     }
 
                     // The split date must be 31 March.
-                    if (dtpSplitDt.Value.Day.ToString() != "31" || dtpSplitDt.Value.Month.ToString() != "3")
+                    if (dtpSplitDt.Value.Day != 31 || dtpSplitDt.Value.Month != 3)
                     {
                         MessageBox.Show("Split Date should be Financial Year End Date");
                         dtpSplitDt.Focus();
-                        flag = false;
+                        isValid = false;
                         return;
                     }
 
@@ -154,11 +154,9 @@ namespace dbprocessUI
                     // least one before today's year.
                     if (DateTime.Today.Year - dtpSplitDt.Value.Year < 1)
                     {
-                        int l = DateTime.Today.Year;
-                        l = l - 2;
-                        MessageBox.Show("Split Year should be Lesser then  " + l.ToString());
+                        MessageBox.Show("Split Year should be Lesser then  " + (DateTime.Today.Year - 2).ToString());
                         dtpSplitDt.Focus();
-                        flag = false;
+                        isValid = false;
                         return;
                     }
 
@@ -171,8 +169,8 @@ namespace dbprocessUI
                     if (string.IsNullOrEmpty(txtFullBkup.Text) && !checkBoxStep2.Checked && string.IsNullOrEmpty(txtBackUpFolder.Text))
                     {
                         MessageBox.Show("Select the Backup Folder");
-                        buttonBackup.Focus();
-                        flag = false;
+                        buttonBackupFolderBrowse.Focus();
+                        isValid = false;
                         return;
                     }
 
@@ -181,7 +179,7 @@ namespace dbprocessUI
                 // On leaving A1, Next stays enabled only if Step 2 is already done. On leaving A2,
                 // it stays enabled only if Step 3 is done. Otherwise the backup or restore button
                 // enables it again on success.
-                if (flag)
+                if (isValid)
                 {
                     switch (tabPageSelected.Name)
                     {
@@ -212,7 +210,7 @@ namespace dbprocessUI
 
                 // Pages are shown one at a time: every page is removed, then only the next one is
                 // inserted and selected.
-                if (flag)
+                if (isValid)
                 {
                     removeTabPage();
                     buttonPrevious.Enabled = true;
@@ -298,7 +296,7 @@ namespace dbprocessUI
             tabControlSplitWizard.SelectedTab = tb;
         }
 
-        private void buttonBackup_Click(object sender, System.EventArgs e)
+        private void buttonBackupFolderBrowse_Click(object sender, System.EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
@@ -320,7 +318,7 @@ namespace dbprocessUI
                 if (backupFileName.Contains("\\"))
                 {
                     datalst = backupFileName.Split('\\');
-                    backupFileName = datalst[0].ToString();
+                    backupFileName = datalst[0];
                 }
              
                 DataAccess.DataBase db = new DataAccess.DataBase();
@@ -338,7 +336,7 @@ namespace dbprocessUI
                     setProcessMsg("Backup completed");
                     // Fills the restore page's backup path so Step 3 can use this file without
                     // browsing for it.
-                    textBoxBKFILEPATH.Text = txtBackUpFolder.Text + "\\" + strFileName + ".bak";
+                    textBoxBkFilePath.Text = txtBackUpFolder.Text + "\\" + strFileName + ".bak";
                     buttonNext.Enabled = true;
                 }
                 else
@@ -356,38 +354,38 @@ namespace dbprocessUI
 
         private void setProcessMsg(string strMsg)
         {
-            labelMSg.Visible = true;
-            labelMSg.Text = strMsg;
+            labelMsg.Visible = true;
+            labelMsg.Text = strMsg;
             // Refresh repaints the label at once, so the message shows before the long database
             // call that follows on the UI thread.
-            labelMSg.Refresh();
+            labelMsg.Refresh();
         }
-        private void setStatusPage(string strLableMsg, string strErrorMsg, bool showFileList)
+        private void setStatusPage(string strLabelMsg, string strErrorMsg, bool showFileList)
         {
-            setStatusPage(strLableMsg, strErrorMsg, showFileList, false);
+            setStatusPage(strLabelMsg, strErrorMsg, showFileList, false);
         }
 
         /// <summary>
         /// Clears every tab page and disables both Back and Next, which stops the wizard at that
         /// point whatever the messages say.
         /// </summary>
-        private void setStatusPage(string strLableMsg, string strErrorMsg, bool showFileList, bool success)
+        private void setStatusPage(string strLabelMsg, string strErrorMsg, bool showFileList, bool success)
         {
             removeTabPage();
             buttonNext.Enabled = false;
             buttonPrevious.Enabled = false;
         }
 
-        private void buttonRESTORE_Click(object sender, System.EventArgs e)
+        private void buttonRestore_Click(object sender, System.EventArgs e)
         {
 
             DataSet ds;
             DataAccess.DataBase db = new DataAccess.DataBase();
 
-            string ForDBName = textBoxNewDB.Text;
+            string newDBName = textBoxNewDB.Text;
 
 
-            string strLogicalName = textBoxBKFILEPATH.Text;
+            string strBackupFilePath = textBoxBkFilePath.Text;
             
             string databaseMDFLogicalName = string.Empty;
             string databaseLDFLogicalName = string.Empty;
@@ -407,7 +405,7 @@ namespace dbprocessUI
                 // FILELISTONLY reads the logical file names inside the backup. Only the first data
                 // file (type D) and the first log file (type L) are moved, to <folder>\<name>.MDF
                 // and <folder>\<name>_Log.ldf.
-                ds = db.ExecuteDataset(oConn, CommandType.Text, " RESTORE FILELISTONLY FROM DISK='" + sqlText(strLogicalName) + "'");
+                ds = db.ExecuteDataset(oConn, CommandType.Text, " RESTORE FILELISTONLY FROM DISK='" + sqlText(strBackupFilePath) + "'");
                 DataRow[] dr = ds.Tables[0].Select("type = 'D'");
                 if (dr.Length > 0)
                 {
@@ -424,14 +422,14 @@ namespace dbprocessUI
                 {
                     // The database name is bracket-quoted as an identifier. The paths and logical
                     // names are quoted as string literals.
-                    string strRestoreDB = " RESTORE DATABASE " + sqlName(ForDBName) + " FROM DISK='" + sqlText(strLogicalName) + "' WITH  MOVE '" + sqlText(databaseMDFLogicalName) + "' TO '" + sqlText(txtRestoreFilePath.Text + "\\" + ForDBName + ".MDF") + "',  MOVE '" + sqlText(databaseLDFLogicalName) + "' TO '" + sqlText(txtRestoreFilePath.Text + "\\" + ForDBName + "_Log.ldf") + "'";
+                    string strRestoreDB = " RESTORE DATABASE " + sqlName(newDBName) + " FROM DISK='" + sqlText(strBackupFilePath) + "' WITH  MOVE '" + sqlText(databaseMDFLogicalName) + "' TO '" + sqlText(txtRestoreFilePath.Text + "\\" + newDBName + ".MDF") + "',  MOVE '" + sqlText(databaseLDFLogicalName) + "' TO '" + sqlText(txtRestoreFilePath.Text + "\\" + newDBName + "_Log.ldf") + "'";
                     db.ExecuteNonQuery(oConn, CommandType.Text, strRestoreDB);
                     buttonNext.Enabled = true;
-                    setProcessMsg("Restore Data " + ForDBName + " Completed");
+                    setProcessMsg("Restore Data " + newDBName + " Completed");
                 }
                 catch (Exception)
                 {
-                    setProcessMsg("Restore Data " + ForDBName + " Failed");
+                    setProcessMsg("Restore Data " + newDBName + " Failed");
                     buttonNext.Enabled = false;
                 }
 
@@ -456,7 +454,7 @@ namespace dbprocessUI
             openFileDialog1.RestoreDirectory = true;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                textBoxBKFILEPATH.Text = openFileDialog1.FileName.ToString();
+                textBoxBkFilePath.Text = openFileDialog1.FileName;
             }
         }
 
@@ -504,8 +502,8 @@ namespace dbprocessUI
                     // Links the two databases both ways: the current database records the split
                     // date and the archive name as its previous cut, and the archive's company row
                     // records the same date and the current database as its next cut.
-                    string strqry = " Update  company set PrevCutDt = '" + strDt + "' ,PREVDBNAME = '" + sqlText(textBoxNewDB.Text.ToString()) + "'";
-                    string strqryRemote = " Update  " + sqlName(textBoxNewDB.Text.ToString()) + ".dbo.company set NEXTCUTDT = +'" + strDt + "' , NEXTDBNAME = '" + sqlText(txtDataBase.Text.ToString()) + "'";
+                    string strqry = " Update  company set PrevCutDt = '" + strDt + "' ,PREVDBNAME = '" + sqlText(textBoxNewDB.Text) + "'";
+                    string strqryRemote = " Update  " + sqlName(textBoxNewDB.Text) + ".dbo.company set NEXTCUTDT = +'" + strDt + "' , NEXTDBNAME = '" + sqlText(txtDataBase.Text) + "'";
                     db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
                     db.ExecuteNonQuery(oConn, CommandType.Text, strqryRemote);
                 }
@@ -633,10 +631,10 @@ namespace dbprocessUI
                     string strBillMastID = string.Empty;
                     string strVMastId = string.Empty;
                     string strVoucherId = string.Empty;
-                    string strErrorMsg = string.Empty;
+                    string strqry = string.Empty;
                     string strvcType = "#7";
                     string vcTypeSubId = "#A";
-                    string grVocehrtype = string.Empty;
+                    string grVoucherType = string.Empty;
                     string voTrTypeId = "#2";
 
                     decimal decDrSumAmt = 0m;
@@ -660,7 +658,6 @@ namespace dbprocessUI
                         if (strMEndDt != Common.Utility.CleanDate(dr["MEndDt"].ToString()))
                         {
                             decDrSumAmt = 0;
-                            decDrSumAmt = 0;
                             decCrSumAmt = 0;
                             strBillMastID = Common.Utility.GenerateId("BILLMAST");
                             strTranNo = DataAccess.TranDB.getTranNo();
@@ -673,30 +670,30 @@ namespace dbprocessUI
 
                             string strBillExtraID = Common.Utility.GenerateId("BILLEXTRA");
 
-                            strErrorMsg = " insert into billextra(billextraid,Billmastid,dt,locid,edt,phid)  values('" + strBillExtraID + "','" + strBillMastID + "','" + strMEndDt + "','" + dr["LocID"].ToString() + "','" + strDate + "','" + dr["Phid"].ToString() + "')";
-                            db.ExecuteNonQuery(oConn, CommandType.Text, strErrorMsg);
+                            strqry = " insert into billextra(billextraid,Billmastid,dt,locid,edt,phid)  values('" + strBillExtraID + "','" + strBillMastID + "','" + strMEndDt + "','" + dr["LocID"].ToString() + "','" + strDate + "','" + dr["Phid"].ToString() + "')";
+                            db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
 
                             string strNarrationId = Common.Utility.GenerateId("NARRATION");
 
-                            strErrorMsg = "insert into Narration(NarrationId,Billmastid,Narration,LocID,Edt,Phid ) values('" + strNarrationId + "','" + strBillMastID + "','Split summary Voucher ','" + dr["LocID"].ToString() + "','" + strDate + "','" + dr["Phid"].ToString() + "')";
-                            db.ExecuteNonQuery(oConn, CommandType.Text, strErrorMsg);
+                            strqry = "insert into Narration(NarrationId,Billmastid,Narration,LocID,Edt,Phid ) values('" + strNarrationId + "','" + strBillMastID + "','Split summary Voucher ','" + dr["LocID"].ToString() + "','" + strDate + "','" + dr["Phid"].ToString() + "')";
+                            db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
                         }
-                        // decCrAmt carries the summed dr column and is written to Voucher.Dr and
-                        // BillMast.TotDr; decDrAmt carries the summed Cr column and goes to Cr and
-                        // TotCr. amt is their sum, so dr 100 and cr 40 give amt 140.
-                        decCrAmt = decimal.Parse(dr["dr"].ToString());
-                        decDrAmt = decimal.Parse(dr["Cr"].ToString());
-                        decDrSumAmt = decDrSumAmt + decCrAmt;
-                        decCrSumAmt = decCrSumAmt + decDrAmt;
-                        decimal decTotalAmt = decCrAmt + decDrAmt;
+                        // The summed dr column is written to Voucher.Dr and BillMast.TotDr, the
+                        // summed Cr column to Cr and TotCr. amt is their sum, so dr 100 and cr 40
+                        // give amt 140.
+                        decDrAmt = decimal.Parse(dr["dr"].ToString());
+                        decCrAmt = decimal.Parse(dr["Cr"].ToString());
+                        decDrSumAmt = decDrSumAmt + decDrAmt;
+                        decCrSumAmt = decCrSumAmt + decCrAmt;
+                        decimal decTotalAmt = decDrAmt + decCrAmt;
 
                         string strLeafNoVoucher = string.Empty;
                         strVMastId = Common.Utility.GenerateId("VoMastID");
 
                      
-                        strErrorMsg = " insert into vomast(VoMastID,BillMastId,Amount,DT,LocId,PhId,edt,elementid) values('" + strVMastId + "','" + strBillMastID + "'," + decTotalAmt + ",'" + strMEndDt + "','" + dr["LocID"].ToString() + "','" + dr["Phid"].ToString() + "','" + strDate + "','#PRINCIPLE')";
+                        strqry = " insert into vomast(VoMastID,BillMastId,Amount,DT,LocId,PhId,edt,elementid) values('" + strVMastId + "','" + strBillMastID + "'," + decTotalAmt + ",'" + strMEndDt + "','" + dr["LocID"].ToString() + "','" + dr["Phid"].ToString() + "','" + strDate + "','#PRINCIPLE')";
 
-                        db.ExecuteNonQuery(oConn, CommandType.Text, strErrorMsg);
+                        db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
 
                         strVoucherId = Common.Utility.GenerateId("VOUCHER");
 
@@ -704,32 +701,32 @@ namespace dbprocessUI
                         // are written as SQL null rather than as an empty string.
                         if (dr["AcHeadId"] == null || dr["AcHeadId"].ToString() == string.Empty)
                         {
-                            strErrorMsg = "Insert into  Voucher (VoucherId,SLNo,BillMastId,Dt,VcTypeSubId,VoTrTypeId, PrefixId,AcMastId,AcHeadId,AcSubId,Dr,Cr,amt,Pt,PtAccount, PtDrCr,PtPreFix,PtSubAc,DescAcMastId,descAcSubId,LocId,SecId, " +
+                            strqry = "Insert into  Voucher (VoucherId,SLNo,BillMastId,Dt,VcTypeSubId,VoTrTypeId, PrefixId,AcMastId,AcHeadId,AcSubId,Dr,Cr,amt,Pt,PtAccount, PtDrCr,PtPreFix,PtSubAc,DescAcMastId,descAcSubId,LocId,SecId, " +
                                 " VatClassId,R,T,BId,tm,HasChild,VcTypeId,EDt,remark, flag,MandiMastId,PhId,CqLeafNo,VoMastId,CCTrId,CCMastID,Tno) " +
-                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVocehrtype + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "', null ,null," + decCrAmt + "," + decDrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + strDate + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
+                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVoucherType + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "', null ,null," + decDrAmt + "," + decCrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + strDate + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
 
                         }
                         else
                         {
-                            strErrorMsg = "Insert into  Voucher (VoucherId,SLNo,BillMastId,Dt,VcTypeSubId,VoTrTypeId, PrefixId,AcMastId,AcHeadId,AcSubId,Dr,Cr,amt,Pt,PtAccount, PtDrCr,PtPreFix,PtSubAc,DescAcMastId,descAcSubId,LocId,SecId, " +
+                            strqry = "Insert into  Voucher (VoucherId,SLNo,BillMastId,Dt,VcTypeSubId,VoTrTypeId, PrefixId,AcMastId,AcHeadId,AcSubId,Dr,Cr,amt,Pt,PtAccount, PtDrCr,PtPreFix,PtSubAc,DescAcMastId,descAcSubId,LocId,SecId, " +
                                 " VatClassId,R,T,BId,tm,HasChild,VcTypeId,EDt,remark, flag,MandiMastId,PhId,CqLeafNo,VoMastId,CCTrId,CCMastID,Tno) " +
-                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVocehrtype + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "','" + dr["AcHeadId"].ToString() + "',null," + decCrAmt + "," + decDrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + strDate + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
+                              "VALUES ('" + strVoucherId + "',1,'" + strBillMastID + "','" + strMEndDt + "','" + vcTypeSubId + "','" + grVoucherType + "','" + strLeafNoVoucher + "','" + dr["AcMastID"].ToString() + "','" + dr["AcHeadId"].ToString() + "',null," + decDrAmt + "," + decCrAmt + "," + decTotalAmt + ",1,'', 1,1,1,'','','" + dr["LocID"].ToString() + "','" + dr["SecId"].ToString() + "',null,0,0,null,0,0,'" + strvcType + "','" + strDate + "','',0,null,'" + dr["Phid"].ToString() + "','','" + strVMastId + "',null,null,'" + strTranNo + "')";
 
 
                         }
 
-                        db.ExecuteNonQuery(oConn, CommandType.Text, strErrorMsg);
+                        db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
                         // The bill totals are rewritten after every row with the running sums, so
                         // after the last row of a month TotDr and TotCr hold that month's totals.
-                        strErrorMsg = "Update BillMast set TotDr = " + decDrSumAmt + ", TotCr = " + decCrSumAmt + " where BillmastID = '" + strBillMastID + "'";
-                        db.ExecuteNonQuery(oConn, CommandType.Text, strErrorMsg);
+                        strqry = "Update BillMast set TotDr = " + decDrSumAmt + ", TotCr = " + decCrSumAmt + " where BillmastID = '" + strBillMastID + "'";
+                        db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
                     }
                    
 
                     // Flagged source vouchers are marked R = -9 and T = -9 after the summaries are
                     // posted. The cleanup below still finds them through splitflag = 1.
-                    strErrorMsg = "update voucher  set R =-9 ,T = -9 WHERE  splitflag = 1  ";
-                    db.ExecuteNonQuery(oConn, CommandType.Text, strErrorMsg);
+                    strqry = "update voucher  set R =-9 ,T = -9 WHERE  splitflag = 1  ";
+                    db.ExecuteNonQuery(oConn, CommandType.Text, strqry);
 
                     checkBoxInsertSummaryVoucher.Checked = true;
                     setStatusPage("Update Split R & T state '-9' to Split flag Voucher Completed", string.Empty, false);
@@ -779,7 +776,7 @@ namespace dbprocessUI
                         db.ExecuteNonQuery(oConn, CommandType.Text, strqryDelVoAssetExtra);
                         db.ExecuteNonQuery(oConn, CommandType.Text, strqryDelvoAssetDet);
                         setStatusPage("Database Cleanup process is Completed", "", false);
-                        CheckBoxCleanUpTable.Checked = true;
+                        checkBoxCleanUpTable.Checked = true;
                         setProcessMsg("Database Cleanup process is Completed");
                     }
                     catch (Exception Ex)
@@ -875,21 +872,21 @@ namespace dbprocessUI
             this.label6 = new System.Windows.Forms.Label();
             this.txtBackUpFolder = new System.Windows.Forms.TextBox();
             this.cmdBackup = new System.Windows.Forms.Button();
-            this.buttonBackup = new System.Windows.Forms.Button();
+            this.buttonBackupFolderBrowse = new System.Windows.Forms.Button();
             this.A3 = new System.Windows.Forms.TabPage();
             this.txtRestoreFilePath = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
             this.buttonBkFileBrowse = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.buttonRESTORE = new System.Windows.Forms.Button();
-            this.textBoxBKFILEPATH = new System.Windows.Forms.TextBox();
+            this.buttonRestore = new System.Windows.Forms.Button();
+            this.textBoxBkFilePath = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.textBoxNewDB = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.label9 = new System.Windows.Forms.Label();
             this.A4 = new System.Windows.Forms.TabPage();
-            this.CheckBoxCleanUpTable = new System.Windows.Forms.CheckBox();
+            this.checkBoxCleanUpTable = new System.Windows.Forms.CheckBox();
             this.checkBoxInsertSummaryVoucher = new System.Windows.Forms.CheckBox();
             this.checkBoxRemoveVoucherTrigger = new System.Windows.Forms.CheckBox();
             this.checkBoxUpdateSplitFlagVoucher = new System.Windows.Forms.CheckBox();
@@ -902,7 +899,7 @@ namespace dbprocessUI
             this.panelBottom = new System.Windows.Forms.Panel();
             this.buttonPrevious = new System.Windows.Forms.Button();
             this.buttonNext = new System.Windows.Forms.Button();
-            this.labelMSg = new System.Windows.Forms.Label();
+            this.labelMsg = new System.Windows.Forms.Label();
             this.buttonExit = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.tabControlSplitWizard.SuspendLayout();
@@ -1148,7 +1145,7 @@ namespace dbprocessUI
             this.A2.Controls.Add(this.label6);
             this.A2.Controls.Add(this.txtBackUpFolder);
             this.A2.Controls.Add(this.cmdBackup);
-            this.A2.Controls.Add(this.buttonBackup);
+            this.A2.Controls.Add(this.buttonBackupFolderBrowse);
             this.A2.Location = new System.Drawing.Point(4, 22);
             this.A2.Name = "A2";
             this.A2.Padding = new System.Windows.Forms.Padding(3);
@@ -1232,16 +1229,16 @@ namespace dbprocessUI
             this.cmdBackup.UseVisualStyleBackColor = true;
             this.cmdBackup.Click += new System.EventHandler(this.cmdBackup_Click);
             // 
-            // buttonBackup
+            // buttonBackupFolderBrowse
             // 
-            this.buttonBackup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonBackup.Location = new System.Drawing.Point(477, 73);
-            this.buttonBackup.Name = "buttonBackup";
-            this.buttonBackup.Size = new System.Drawing.Size(41, 23);
-            this.buttonBackup.TabIndex = 25;
-            this.buttonBackup.Text = "....";
-            this.buttonBackup.UseVisualStyleBackColor = true;
-            this.buttonBackup.Click += new System.EventHandler(this.buttonBackup_Click);
+            this.buttonBackupFolderBrowse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonBackupFolderBrowse.Location = new System.Drawing.Point(477, 73);
+            this.buttonBackupFolderBrowse.Name = "buttonBackupFolderBrowse";
+            this.buttonBackupFolderBrowse.Size = new System.Drawing.Size(41, 23);
+            this.buttonBackupFolderBrowse.TabIndex = 25;
+            this.buttonBackupFolderBrowse.Text = "....";
+            this.buttonBackupFolderBrowse.UseVisualStyleBackColor = true;
+            this.buttonBackupFolderBrowse.Click += new System.EventHandler(this.buttonBackupFolderBrowse_Click);
             // 
             // A3
             // 
@@ -1250,8 +1247,8 @@ namespace dbprocessUI
             this.A3.Controls.Add(this.label13);
             this.A3.Controls.Add(this.buttonBkFileBrowse);
             this.A3.Controls.Add(this.progressBar1);
-            this.A3.Controls.Add(this.buttonRESTORE);
-            this.A3.Controls.Add(this.textBoxBKFILEPATH);
+            this.A3.Controls.Add(this.buttonRestore);
+            this.A3.Controls.Add(this.textBoxBkFilePath);
             this.A3.Controls.Add(this.label11);
             this.A3.Controls.Add(this.textBoxNewDB);
             this.A3.Controls.Add(this.label10);
@@ -1301,26 +1298,26 @@ namespace dbprocessUI
             this.progressBar1.Size = new System.Drawing.Size(613, 23);
             this.progressBar1.TabIndex = 35;
             // 
-            // buttonRESTORE
+            // buttonRestore
             // 
-            this.buttonRESTORE.Location = new System.Drawing.Point(426, 202);
-            this.buttonRESTORE.Name = "buttonRESTORE";
-            this.buttonRESTORE.Size = new System.Drawing.Size(75, 42);
-            this.buttonRESTORE.TabIndex = 34;
-            this.buttonRESTORE.Text = "Restore";
-            this.buttonRESTORE.UseVisualStyleBackColor = true;
-            this.buttonRESTORE.Click += new System.EventHandler(this.buttonRESTORE_Click);
+            this.buttonRestore.Location = new System.Drawing.Point(426, 202);
+            this.buttonRestore.Name = "buttonRestore";
+            this.buttonRestore.Size = new System.Drawing.Size(75, 42);
+            this.buttonRestore.TabIndex = 34;
+            this.buttonRestore.Text = "Restore";
+            this.buttonRestore.UseVisualStyleBackColor = true;
+            this.buttonRestore.Click += new System.EventHandler(this.buttonRestore_Click);
             // 
-            // textBoxBKFILEPATH
+            // textBoxBkFilePath
             // 
-            this.textBoxBKFILEPATH.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.textBoxBkFilePath.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBoxBKFILEPATH.BackColor = System.Drawing.Color.White;
-            this.textBoxBKFILEPATH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxBKFILEPATH.Location = new System.Drawing.Point(133, 107);
-            this.textBoxBKFILEPATH.Name = "textBoxBKFILEPATH";
-            this.textBoxBKFILEPATH.Size = new System.Drawing.Size(362, 20);
-            this.textBoxBKFILEPATH.TabIndex = 33;
+            this.textBoxBkFilePath.BackColor = System.Drawing.Color.White;
+            this.textBoxBkFilePath.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textBoxBkFilePath.Location = new System.Drawing.Point(133, 107);
+            this.textBoxBkFilePath.Name = "textBoxBkFilePath";
+            this.textBoxBkFilePath.Size = new System.Drawing.Size(362, 20);
+            this.textBoxBkFilePath.TabIndex = 33;
             // 
             // label11
             // 
@@ -1374,7 +1371,7 @@ namespace dbprocessUI
             // A4
             // 
             this.A4.BackColor = System.Drawing.Color.MintCream;
-            this.A4.Controls.Add(this.CheckBoxCleanUpTable);
+            this.A4.Controls.Add(this.checkBoxCleanUpTable);
             this.A4.Controls.Add(this.checkBoxInsertSummaryVoucher);
             this.A4.Controls.Add(this.checkBoxRemoveVoucherTrigger);
             this.A4.Controls.Add(this.checkBoxUpdateSplitFlagVoucher);
@@ -1388,18 +1385,18 @@ namespace dbprocessUI
             this.A4.TabIndex = 3;
             this.A4.Text = "Step 4";
             // 
-            // CheckBoxCleanUpTable
+            // checkBoxCleanUpTable
             // 
-            this.CheckBoxCleanUpTable.AutoSize = true;
-            this.CheckBoxCleanUpTable.BackColor = System.Drawing.Color.Transparent;
-            this.CheckBoxCleanUpTable.Enabled = false;
-            this.CheckBoxCleanUpTable.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.CheckBoxCleanUpTable.Location = new System.Drawing.Point(8, 200);
-            this.CheckBoxCleanUpTable.Name = "CheckBoxCleanUpTable";
-            this.CheckBoxCleanUpTable.Size = new System.Drawing.Size(369, 17);
-            this.CheckBoxCleanUpTable.TabIndex = 39;
-            this.CheckBoxCleanUpTable.Text = "Cleanup Table [ VoLoanDet,VoDepoDet,VoMast,  VoShareDet,Voucher ]";
-            this.CheckBoxCleanUpTable.UseVisualStyleBackColor = false;
+            this.checkBoxCleanUpTable.AutoSize = true;
+            this.checkBoxCleanUpTable.BackColor = System.Drawing.Color.Transparent;
+            this.checkBoxCleanUpTable.Enabled = false;
+            this.checkBoxCleanUpTable.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.checkBoxCleanUpTable.Location = new System.Drawing.Point(8, 200);
+            this.checkBoxCleanUpTable.Name = "checkBoxCleanUpTable";
+            this.checkBoxCleanUpTable.Size = new System.Drawing.Size(369, 17);
+            this.checkBoxCleanUpTable.TabIndex = 39;
+            this.checkBoxCleanUpTable.Text = "Cleanup Table [ VoLoanDet,VoDepoDet,VoMast,  VoShareDet,Voucher ]";
+            this.checkBoxCleanUpTable.UseVisualStyleBackColor = false;
             // 
             // checkBoxInsertSummaryVoucher
             // 
@@ -1511,7 +1508,7 @@ namespace dbprocessUI
             this.panelBottom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelBottom.Controls.Add(this.buttonPrevious);
             this.panelBottom.Controls.Add(this.buttonNext);
-            this.panelBottom.Controls.Add(this.labelMSg);
+            this.panelBottom.Controls.Add(this.labelMsg);
             this.panelBottom.Controls.Add(this.buttonExit);
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBottom.Location = new System.Drawing.Point(0, 454);
@@ -1544,17 +1541,17 @@ namespace dbprocessUI
             this.buttonNext.UseVisualStyleBackColor = false;
             this.buttonNext.Click += new System.EventHandler(this.buttonNext_Click);
             // 
-            // labelMSg
+            // labelMsg
             // 
-            this.labelMSg.AutoSize = true;
-            this.labelMSg.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelMSg.ForeColor = System.Drawing.Color.White;
-            this.labelMSg.Location = new System.Drawing.Point(10, 14);
-            this.labelMSg.Name = "labelMSg";
-            this.labelMSg.Size = new System.Drawing.Size(146, 25);
-            this.labelMSg.TabIndex = 2;
-            this.labelMSg.Text = "Processing...";
-            this.labelMSg.Visible = false;
+            this.labelMsg.AutoSize = true;
+            this.labelMsg.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelMsg.ForeColor = System.Drawing.Color.White;
+            this.labelMsg.Location = new System.Drawing.Point(10, 14);
+            this.labelMsg.Name = "labelMsg";
+            this.labelMsg.Size = new System.Drawing.Size(146, 25);
+            this.labelMsg.TabIndex = 2;
+            this.labelMsg.Text = "Processing...";
+            this.labelMsg.Visible = false;
             // 
             // buttonExit
             // 

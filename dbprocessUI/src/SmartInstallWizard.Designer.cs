@@ -20,7 +20,7 @@ namespace dbprocessUI
             this.panel1 = new System.Windows.Forms.Panel();
             this.labelCaption = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.labelMSg = new System.Windows.Forms.Label();
+            this.labelMsg = new System.Windows.Forms.Label();
             this.buttonExit = new System.Windows.Forms.Button();
             this.buttonNext = new System.Windows.Forms.Button();
             this.buttonPrevious = new System.Windows.Forms.Button();
@@ -155,7 +155,7 @@ namespace dbprocessUI
             // 
             this.panel2.BackColor = System.Drawing.Color.MidnightBlue;
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel2.Controls.Add(this.labelMSg);
+            this.panel2.Controls.Add(this.labelMsg);
             this.panel2.Controls.Add(this.buttonExit);
             this.panel2.Controls.Add(this.buttonNext);
             this.panel2.Controls.Add(this.buttonPrevious);
@@ -165,17 +165,17 @@ namespace dbprocessUI
             this.panel2.Size = new System.Drawing.Size(792, 54);
             this.panel2.TabIndex = 1;
             // 
-            // labelMSg
+            // labelMsg
             // 
-            this.labelMSg.AutoSize = true;
-            this.labelMSg.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelMSg.ForeColor = System.Drawing.Color.White;
-            this.labelMSg.Location = new System.Drawing.Point(3, 17);
-            this.labelMSg.Name = "labelMSg";
-            this.labelMSg.Size = new System.Drawing.Size(111, 19);
-            this.labelMSg.TabIndex = 3;
-            this.labelMSg.Text = "Processing...";
-            this.labelMSg.Visible = false;
+            this.labelMsg.AutoSize = true;
+            this.labelMsg.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelMsg.ForeColor = System.Drawing.Color.White;
+            this.labelMsg.Location = new System.Drawing.Point(3, 17);
+            this.labelMsg.Name = "labelMsg";
+            this.labelMsg.Size = new System.Drawing.Size(111, 19);
+            this.labelMsg.TabIndex = 3;
+            this.labelMsg.Text = "Processing...";
+            this.labelMsg.Visible = false;
             // 
             // buttonExit
             // 
@@ -1238,7 +1238,7 @@ namespace dbprocessUI
         private System.Windows.Forms.TabPage A4;
         private System.Windows.Forms.TabPage A5;
         private System.Windows.Forms.TabPage A6;
-        private System.Windows.Forms.Label labelMSg;
+        private System.Windows.Forms.Label labelMsg;
         private System.Windows.Forms.Button buttonDbSnapFile;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.TextBox txtDBSnapFile;

@@ -168,9 +168,9 @@ namespace dbprocessUI
         /// </summary>
         private void setProcessMsg(String strMsg)
         {
-            labelMSg.Visible = true;
-            labelMSg.Text = strMsg;
-            labelMSg.Refresh();
+            labelMsg.Visible = true;
+            labelMsg.Text = strMsg;
+            labelMsg.Refresh();
         }        
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace dbprocessUI
                             {
                                 majorVer = DbProcessUIHelper.getDBSnapVersionName();
                                 blnisErrorFound = true;
-                                labelMSg.Visible = false;
+                                labelMsg.Visible = false;
                                 break;
                             }
 
@@ -476,7 +476,7 @@ namespace dbprocessUI
                                     }
                                 }
                             }
-                            labelMSg.Visible = false;
+                            labelMsg.Visible = false;
                             break;
                         case "A4"://process xml
                             // The upgrade keeps its existing company row, so no company is
@@ -522,7 +522,7 @@ namespace dbprocessUI
                                 blnisErrorFound = false;
                                 setStatusPage(strProcess + " Failed", strErrorMsg);
                             }
-                            labelMSg.Visible = false;
+                            labelMsg.Visible = false;
                             break;
                         case "A5"://process xml
 
@@ -602,7 +602,7 @@ namespace dbprocessUI
                                 {
                                     DbProcessUIHelper.encryptDecryptConfig("0");
                                 }
-                                labelMSg.Visible = false;
+                                labelMsg.Visible = false;
                             }
                             if (blnisErrorFound && checkBoxInstallFromBegining.Checked)
                             {
@@ -619,7 +619,7 @@ namespace dbprocessUI
                                     blnisErrorFound = false;
                                     setStatusPage("Software installation from begining of firm related parameters updation Failed", strErrorMsg);
                                 }
-                                labelMSg.Visible = false;
+                                labelMsg.Visible = false;
                             }
 
                             if (blnisErrorFound && chkKannadaField.Checked)
@@ -860,7 +860,7 @@ namespace dbprocessUI
                     }
 
                 }
-                labelMSg.Visible = false;
+                labelMsg.Visible = false;
             }
         }
 
@@ -971,7 +971,7 @@ namespace dbprocessUI
             else
                 setStatusPage("Database user creation failed", strErrMsg);
             
-            labelMSg.Visible = false;
+            labelMsg.Visible = false;
         }
 
         /// <summary>
@@ -1393,20 +1393,20 @@ namespace dbprocessUI
             return blnResult;
         }
 
-        private void setStatusPage(string strLableMsg, string strErrorMsg)
+        private void setStatusPage(string strLabelMsg, string strErrorMsg)
         {
-            setStatusPage(strLableMsg, strErrorMsg, false);
+            setStatusPage(strLabelMsg, strErrorMsg, false);
         }
 
         /// <summary>
         /// The error page replaces every tab and disables Next and Back, so the user can only read
         /// the log and exit.
         /// </summary>
-        private void setStatusPage(string strLableMsg, string strErrorMsg, bool success)
+        private void setStatusPage(string strLabelMsg, string strErrorMsg, bool success)
         {
             removeTabPage();
             insertTabPage(A6);
-            labelStatusMsg.Text = strLableMsg;
+            labelStatusMsg.Text = strLabelMsg;
             labelStatusMsg.Refresh();
             txtLogFile.Text = strErrorMsg;
             txtLogFile.Text = strErrorMsg;

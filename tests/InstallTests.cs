@@ -55,7 +55,7 @@ namespace RalriTix.Tests
 
                 Ui.Type(wizard, "textBoxA3LocId", "BR1");
                 Ui.Type(wizard, "textBoxCompanyName", "MY BANK");
-                Ui.Type(wizard, "textBoxCusomerID", "C1");
+                Ui.Type(wizard, "textBoxCustomerID", "C1");
                 Ui.Get<ComboBox>(wizard, "cmbCompanyType").SelectedValue = 3;
                 Ui.Click(wizard, "buttonNext");
                 Ui.Get<CheckBox>(wizard, "checkBoxInstallFromBegining").Checked = true;
@@ -114,7 +114,7 @@ namespace RalriTix.Tests
                 Ui.Click(wizard, "buttonNewCoXMLFile");
                 Assert.Equal(masterXml, Ui.Get<TextBox>(wizard, "textBoxNewCoMastXMLFile").Text);
                 Assert.Equal("S1", Ui.Get<ComboBox>(wizard, "comboBoxA3SecID").SelectedValue);
-                Assert.Equal("C9", Ui.Get<TextBox>(wizard, "textBoxCusomerID").Text);
+                Assert.Equal("C9", Ui.Get<TextBox>(wizard, "textBoxCustomerID").Text);
                 Assert.Equal(2, Ui.Get<ComboBox>(wizard, "cmbCompanyType").SelectedValue);
                 Assert.Equal("3", Ui.Get<ComboBox>(wizard, "cmbSupportTeamId").SelectedValue);
                 ComboBox location = Ui.Get<ComboBox>(wizard, "comboBoxA3LocID");
@@ -227,7 +227,7 @@ namespace RalriTix.Tests
                     {
                         new[] { "textBoxCompanyName", "", "Enter Company Name" },
                         new[] { "textBoxCompanyName", "MY BANK", "Enter Customer ID" },
-                        new[] { "textBoxCusomerID", "C1", "cmbCompanyType", "", "Select Customer Type" },
+                        new[] { "textBoxCustomerID", "C1", "cmbCompanyType", "", "Select Customer Type" },
                     });
                     Assert.Equal(0L, Db.Scalar(folder, "BANKDB01", "SELECT COUNT(*) FROM Company"));
                 }

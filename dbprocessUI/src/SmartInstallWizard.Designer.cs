@@ -53,7 +53,7 @@ namespace dbprocessUI
             this.label19 = new System.Windows.Forms.Label();
             this.textBoxA3LocId = new System.Windows.Forms.TextBox();
             this.textBoxCompanyName = new System.Windows.Forms.TextBox();
-            this.textBoxCusomerID = new System.Windows.Forms.TextBox();
+            this.textBoxCustomerID = new System.Windows.Forms.TextBox();
             this.comboBoxA3SecID = new System.Windows.Forms.ComboBox();
             this.comboBoxA3LocID = new System.Windows.Forms.ComboBox();
             this.buttonNewCoXMLFile = new System.Windows.Forms.Button();
@@ -76,7 +76,7 @@ namespace dbprocessUI
             this.checkBoxUpCommonAc = new System.Windows.Forms.CheckBox();
             this.checkBoxUpdateHomelocsecid = new System.Windows.Forms.CheckBox();
             this.chkOID = new System.Windows.Forms.CheckBox();
-            this.checkBoxUPInbuiltXMl = new System.Windows.Forms.CheckBox();
+            this.checkBoxUpInbuiltXML = new System.Windows.Forms.CheckBox();
             this.panel7 = new System.Windows.Forms.Panel();
             this.label15 = new System.Windows.Forms.Label();
             this.A6 = new System.Windows.Forms.TabPage();
@@ -417,7 +417,7 @@ namespace dbprocessUI
             this.A4.Controls.Add(this.label19);
             this.A4.Controls.Add(this.textBoxA3LocId);
             this.A4.Controls.Add(this.textBoxCompanyName);
-            this.A4.Controls.Add(this.textBoxCusomerID);
+            this.A4.Controls.Add(this.textBoxCustomerID);
             this.A4.Controls.Add(this.comboBoxA3SecID);
             this.A4.Controls.Add(this.comboBoxA3LocID);
             this.A4.Controls.Add(this.buttonNewCoXMLFile);
@@ -534,13 +534,13 @@ namespace dbprocessUI
             this.textBoxCompanyName.Size = new System.Drawing.Size(456, 21);
             this.textBoxCompanyName.TabIndex = 4;
             // 
-            // textBoxCusomerID
+            // textBoxCustomerID
             // 
-            this.textBoxCusomerID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textBoxCusomerID.Location = new System.Drawing.Point(118, 187);
-            this.textBoxCusomerID.Name = "textBoxCusomerID";
-            this.textBoxCusomerID.Size = new System.Drawing.Size(100, 21);
-            this.textBoxCusomerID.TabIndex = 11;
+            this.textBoxCustomerID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textBoxCustomerID.Location = new System.Drawing.Point(118, 187);
+            this.textBoxCustomerID.Name = "textBoxCustomerID";
+            this.textBoxCustomerID.Size = new System.Drawing.Size(100, 21);
+            this.textBoxCustomerID.TabIndex = 11;
             // 
             // comboBoxA3SecID
             // 
@@ -666,7 +666,7 @@ namespace dbprocessUI
             this.A5.Controls.Add(this.checkBoxUpCommonAc);
             this.A5.Controls.Add(this.checkBoxUpdateHomelocsecid);
             this.A5.Controls.Add(this.chkOID);
-            this.A5.Controls.Add(this.checkBoxUPInbuiltXMl);
+            this.A5.Controls.Add(this.checkBoxUpInbuiltXML);
             this.A5.Controls.Add(this.panel7);
             this.A5.Location = new System.Drawing.Point(4, 25);
             this.A5.Name = "A5";
@@ -790,17 +790,17 @@ namespace dbprocessUI
             this.chkOID.UseVisualStyleBackColor = true;
             this.chkOID.Visible = false;
             // 
-            // checkBoxUPInbuiltXMl
+            // checkBoxUpInbuiltXML
             // 
-            this.checkBoxUPInbuiltXMl.AutoSize = true;
-            this.checkBoxUPInbuiltXMl.Checked = true;
-            this.checkBoxUPInbuiltXMl.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxUPInbuiltXMl.Location = new System.Drawing.Point(13, 100);
-            this.checkBoxUPInbuiltXMl.Name = "checkBoxUPInbuiltXMl";
-            this.checkBoxUPInbuiltXMl.Size = new System.Drawing.Size(116, 17);
-            this.checkBoxUPInbuiltXMl.TabIndex = 26;
-            this.checkBoxUPInbuiltXMl.Text = "Update Inbuilt XML";
-            this.checkBoxUPInbuiltXMl.UseVisualStyleBackColor = true;
+            this.checkBoxUpInbuiltXML.AutoSize = true;
+            this.checkBoxUpInbuiltXML.Checked = true;
+            this.checkBoxUpInbuiltXML.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxUpInbuiltXML.Location = new System.Drawing.Point(13, 100);
+            this.checkBoxUpInbuiltXML.Name = "checkBoxUpInbuiltXML";
+            this.checkBoxUpInbuiltXML.Size = new System.Drawing.Size(116, 17);
+            this.checkBoxUpInbuiltXML.TabIndex = 26;
+            this.checkBoxUpInbuiltXML.Text = "Update Inbuilt XML";
+            this.checkBoxUpInbuiltXML.UseVisualStyleBackColor = true;
             // 
             // panel7
             // 
@@ -1255,12 +1255,12 @@ namespace dbprocessUI
         private System.Windows.Forms.Label labelNewCoMastXMLFile;
         private System.Windows.Forms.TextBox textBoxA3LocId;
         private System.Windows.Forms.TextBox textBoxCompanyName;
-        private System.Windows.Forms.TextBox textBoxCusomerID;
+        private System.Windows.Forms.TextBox textBoxCustomerID;
         private System.Windows.Forms.ComboBox comboBoxA3SecID;
         private System.Windows.Forms.ComboBox comboBoxA3LocID;
         private System.Windows.Forms.Panel panel7;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.CheckBox checkBoxUPInbuiltXMl;
+        private System.Windows.Forms.CheckBox checkBoxUpInbuiltXML;
         private System.Windows.Forms.TextBox txtLogFile;
         private System.Windows.Forms.Panel panel8;
         private System.Windows.Forms.Label labelStatusMsg;

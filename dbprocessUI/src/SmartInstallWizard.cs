@@ -89,14 +89,14 @@ namespace dbprocessUI
                 }
 
             }
-            // This order matters. setControls decides which fields are visible, and plValidate and
+            // This order matters. setControls decides which fields are visible, and isValidPage and
             // updateCompanyAndMasterXML later branch on that visibility.
             setControls();
             setData();
-            buildComobo();
+            buildCombo();
         }
 
-        private void buildComobo()
+        private void buildCombo()
         {
             comboBoxCompanySoftwareId.ValueMember = "SoftwareID";
             comboBoxCompanySoftwareId.DisplayMember = "Name";
@@ -104,10 +104,10 @@ namespace dbprocessUI
             // match a row.
             comboBoxCompanySoftwareId.DataSource = getSoftwareIDList().Tables[0];
             comboBoxCompanySoftwareId.SelectedValue = "#B";
-            Company bchCompany = new Company();
+            Company company = new Company();
             cmbCompanyType.ValueMember = "IntCode";
             cmbCompanyType.DisplayMember = "Name";
-            cmbCompanyType.DataSource = bchCompany.getCompanyTypeList().Tables[0];
+            cmbCompanyType.DataSource = company.getCompanyTypeList().Tables[0];
             cmbCompanyType.Text = string.Empty;
             comboBoxUserLmt.ValueMember = "UserLmtId";
             comboBoxUserLmt.DisplayMember = "NoOfUser";
@@ -213,8 +213,8 @@ namespace dbprocessUI
                     checkBoxUpdateHomelocsecid.Checked = false;
                     checkBoxUpCommonAc.Checked = false;
                     checkBoxUpCommonAc.Visible = false;
-                    checkBoxUPInbuiltXMl.Checked = false;
-                    checkBoxUPInbuiltXMl.Visible = false;
+                    checkBoxUpInbuiltXML.Checked = false;
+                    checkBoxUpInbuiltXML.Visible = false;
                     textBoxCompanySoftwareId.Visible = true;
                     break;
             }
@@ -227,8 +227,7 @@ namespace dbprocessUI
         private void setData()
         {
             m_Dir = DbProcessUIHelper.getAppStartupPath();
-            String strDbSnapPath = DbProcessUIHelper.getDBSnapFilePath();
-            txtDBSnapFile.Text = strDbSnapPath;
+            txtDBSnapFile.Text = DbProcessUIHelper.getDBSnapFilePath();
             textBoxImageSnapFile.Text = DbProcessUIHelper.getImageDBSnapFilePath();
         }
 
@@ -236,7 +235,7 @@ namespace dbprocessUI
         /// Returns false after showing a message and focusing the offending control. Page names
         /// with no case here, A5 included, always pass.
         /// </summary>
-        private Boolean plValidate(string strPageName)
+        private Boolean isValidPage(string strPageName)
         {
             switch (strPageName)
             {
@@ -318,10 +317,10 @@ namespace dbprocessUI
                         }
                     }
 
-                    if (String.IsNullOrEmpty(textBoxCusomerID.Text))
+                    if (String.IsNullOrEmpty(textBoxCustomerID.Text))
                     {
                         MessageBox.Show("Enter Customer ID");
-                        textBoxCusomerID.Focus();
+                        textBoxCustomerID.Focus();
                         return false;
                     }
 
@@ -373,24 +372,24 @@ namespace dbprocessUI
 
             if (tabCurrentPage != null)
             {
-                // Despite the name, true means "no error, continue". Each step below runs only
+                // True means "no error, continue". Each step below runs only
                 // while it is still true.
-                Boolean blnisErrorFound = true;
+                Boolean blnIsSuccess = true;
                 if (tabCurrentPage.Name == "A2")//step1
                 {
                     // Only the upgrade path validates A2 here. Other modes move past A2 only after
                     // the create, test and user buttons have enabled Next.
                     if (dbProcessType == 7)//if upgrade
                     {
-                        blnisErrorFound = plValidateForCoreAC();
-                        if (blnisErrorFound)
+                        blnIsSuccess = isValidForCoreAC();
+                        if (blnIsSuccess)
                         {
                             buttonTestConnection_Click(null, null);
                             // Only a passed test unlocks the user button. A cancelled or wrong
                             // connection keeps the wizard on A2.
-                            blnisErrorFound = buttonCreateUser.Enabled;
+                            blnIsSuccess = buttonCreateUser.Enabled;
                         }
-                        if (blnisErrorFound)
+                        if (blnIsSuccess)
                         {
                             // The upgrade keeps its company, whose location is the home location
                             // and goes in the skipped A4's location box. As in mode 6, there is no
@@ -404,18 +403,18 @@ namespace dbprocessUI
                 }
                 else if (tabCurrentPage.Name == "A3")//dynamic datasynchronization
                 {
-                    blnisErrorFound = plValidate(tabCurrentPage.Name);
+                    blnIsSuccess = isValidPage(tabCurrentPage.Name);
                 }
                 else if (tabCurrentPage.Name == "A4")//master xml
                 {
-                    blnisErrorFound = plValidate(tabCurrentPage.Name);
+                    blnIsSuccess = isValidPage(tabCurrentPage.Name);
                 }
                 else if (tabCurrentPage.Name == "A5")//inbuilt xml,scripts,common account and comboxiditems
                 {
-                    blnisErrorFound = plValidate(tabCurrentPage.Name);
+                    blnIsSuccess = isValidPage(tabCurrentPage.Name);
                 }
                  
-                if (blnisErrorFound)
+                if (blnIsSuccess)
                 {
                     String strErrorMsg = String.Empty;
                     txtLogFile.Text = strErrorMsg;
@@ -428,7 +427,7 @@ namespace dbprocessUI
                             if (checkBoxSkipDbSync.Checked)
                             {
                                 majorVer = DbProcessUIHelper.getDBSnapVersionName();
-                                blnisErrorFound = true;
+                                blnIsSuccess = true;
                                 labelMsg.Visible = false;
                                 break;
                             }
@@ -441,7 +440,7 @@ namespace dbprocessUI
                                 DBConnectionInfo.Instance.dataBaseName, DBConnectionInfo.Instance.userID, DBConnectionInfo.Instance.password, ref strErrorMsg))
                             {
                                 majorVer = DbProcessUIHelper.getDBSnapVersionName();
-                                blnisErrorFound = true;
+                                blnIsSuccess = true;
                                 setProcessMsg("DataBase Snap updation successfully completed");
                             }
                             else
@@ -450,10 +449,10 @@ namespace dbprocessUI
                                 // Clearing majorVer means no version script can match later if the
                                 // wizard somehow continued.
                                 majorVer = string.Empty;
-                                blnisErrorFound = false;
+                                blnIsSuccess = false;
                                 
                             }
-                            if (blnisErrorFound)
+                            if (blnIsSuccess)
                             {
                                 // Modes 6 and 7 have no image database to sync.
                                 if (dbProcessType != 6 && dbProcessType != 7)
@@ -465,12 +464,12 @@ namespace dbprocessUI
                                     if (DbProcessUIHelper.compareAndSyncImageDbSnap(DBConnectionInfo.Instance.dataSourceName,
                                         DBConnectionInfo.Instance.dataBaseName + "_P", DBConnectionInfo.Instance.userID, DBConnectionInfo.Instance.password, ref strErrorMsg))
                                     {
-                                        blnisErrorFound = true;
+                                        blnIsSuccess = true;
                                         setProcessMsg("Image DataBase Snap updation successfully completed");
                                     }
                                     else
                                     {
-                                        blnisErrorFound = false;
+                                        blnIsSuccess = false;
                                         setStatusPage("Image DataBase Snap Updation Failed", strErrorMsg);
 
                                     }
@@ -492,7 +491,7 @@ namespace dbprocessUI
                             strErrorMsg = string.Empty;
                             if (updateCompanyAndMasterXML(ref strErrorMsg))
                             {
-                                blnisErrorFound = true;
+                                blnIsSuccess = true;
                                 setProcessMsg(strProcess + " Successfully completed");
 
                                 // With no location combo in use, the typed ID is uppercased. For
@@ -519,7 +518,7 @@ namespace dbprocessUI
                             }
                             else
                             {
-                                blnisErrorFound = false;
+                                blnIsSuccess = false;
                                 setStatusPage(strProcess + " Failed", strErrorMsg);
                             }
                             labelMsg.Visible = false;
@@ -528,18 +527,18 @@ namespace dbprocessUI
 
                             // The A5 actions run in this fixed order. Each is skipped once an
                             // earlier one has cleared the flag.
-                            if (blnisErrorFound && checkBoxUpCommonAc.Checked)
+                            if (blnIsSuccess && checkBoxUpCommonAc.Checked)
                             {
                                 strErrorMsg = string.Empty;
                                 setProcessMsg("Inserting Common Account Heads");
                                 if (updateDefaultACXML(ref strErrorMsg))
                                 {                                    
-                                    blnisErrorFound = true;
+                                    blnIsSuccess = true;
                                     setProcessMsg("Default Account,Billtype updation Successfully completed");
                                 }
                                 else
                                 {
-                                    blnisErrorFound = false;
+                                    blnIsSuccess = false;
                                     setStatusPage("Default Account,Billtype updation Failed ", strErrorMsg);
                                 }
                             }
@@ -548,13 +547,13 @@ namespace dbprocessUI
                                 ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=" + radioButtonDBISYes.Checked;
                             // The flag is not changed here, so the later steps run whatever this
                             // call did.
-                            if (blnisErrorFound && chkOID.Checked)
+                            if (blnIsSuccess && chkOID.Checked)
                             {
                                 objHelper.addOIDFieldToTheTable(connStr);
                                 setProcessMsg("Updation of OID field to Database successfully completed");
                             }
 
-                            if (blnisErrorFound && checkBoxUPInbuiltXMl.Checked)
+                            if (blnIsSuccess && checkBoxUpInbuiltXML.Checked)
                             {
                                 strErrorMsg = string.Empty;
                                 setProcessMsg("Inbuilt XML updation Started");
@@ -568,15 +567,15 @@ namespace dbprocessUI
                                 if (DbProcessUIHelper.updateInBuiltXML(this))
                                 {
                                     setProcessMsg("Inbuilt XML updation Completed");
-                                    blnisErrorFound = true;
+                                    blnIsSuccess = true;
                                 }
                                 else
                                 {
-                                    blnisErrorFound = false;
+                                    blnIsSuccess = false;
                                     setStatusPage("Inbuilt XML Updation Failed", strErrorMsg);
                                 }
 
-                                if (blnisErrorFound)
+                                if (blnIsSuccess)
                                 {
                                     strErrorMsg = string.Empty;
                                     setProcessMsg("Updating Home Location And Section ID");
@@ -588,23 +587,23 @@ namespace dbprocessUI
                                         m_HomeSecID, ref strErrorMsg))
                                     {
                                         setProcessMsg("Home Location And Section updation successfully completed");
-                                        blnisErrorFound = true;
+                                        blnIsSuccess = true;
                                     }
                                     else
                                     {
-                                        blnisErrorFound = false;
+                                        blnIsSuccess = false;
                                         setStatusPage("Home Location And Section updationFailed", strErrorMsg);
                                     }
                                 }
                                 // The config is encrypted or decrypted only for mode 3, and only
                                 // after the inbuilt steps succeeded.
-                                if (blnisErrorFound && dbProcessType == 3)
+                                if (blnIsSuccess && dbProcessType == 3)
                                 {
                                     DbProcessUIHelper.encryptDecryptConfig("0");
                                 }
                                 labelMsg.Visible = false;
                             }
-                            if (blnisErrorFound && checkBoxInstallFromBegining.Checked)
+                            if (blnIsSuccess && checkBoxInstallFromBegining.Checked)
                             {
                                 strErrorMsg = string.Empty;
                                 setProcessMsg("Is Software installation from begining of firm related parameters updation started");
@@ -612,25 +611,23 @@ namespace dbprocessUI
                                 if (objHelper.updateInstallFromBeginingParameters(m_HomeLocID, ref strErrorMsg))
                                 {
                                     setProcessMsg("Software installation from begining of firm related parameters updation successfully completed");
-                                    blnisErrorFound = true;
+                                    blnIsSuccess = true;
                                 }
                                 else
                                 {
-                                    blnisErrorFound = false;
+                                    blnIsSuccess = false;
                                     setStatusPage("Software installation from begining of firm related parameters updation Failed", strErrorMsg);
                                 }
                                 labelMsg.Visible = false;
                             }
 
-                            if (blnisErrorFound && chkKannadaField.Checked)
+                            if (blnIsSuccess && chkKannadaField.Checked)
                             {
                                 
-                                string connSTR = @"Data Source=" + DBConnectionInfo.Instance.dataSourceName + ";UID=" + DBConnectionInfo.Instance.userID +
-                                    ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=" + radioButtonDBISYes.Checked;
-                                string Filepath = Application.StartupPath + "\\Script\\General Scripts\\kannadaFields.sql";
+                                string filePath = Application.StartupPath + "\\Script\\General Scripts\\kannadaFields.sql";
                                 // A failure here only shows a message. The flag stays true and the
                                 // later steps still run.
-                                if (objHelper.executeSqlScriptFile(connSTR, Filepath))
+                                if (objHelper.executeSqlScriptFile(connStr, filePath))
                                 {
                                     setProcessMsg("Convertion of Kannada Field to NVarchar successfully completed");
 
@@ -640,29 +637,26 @@ namespace dbprocessUI
                                     setProcessMsg("Convertion of Kannada Field Failed !");
                                 }
                             }
-                            if (blnisErrorFound && chkAppUser.Checked)
+                            if (blnIsSuccess && chkAppUser.Checked)
                             {
                                 // This message blocks until it is dismissed. The tables that
                                 // aspnet_regsql creates must exist before the migration call
                                 // below.
                                 System.Windows.Forms.MessageBox.Show("Please run the command < aspnet_regsql > in Visual Studio Command Prompt before Process Appusers script", "SmartWap");
                                 
-                                string connSTR = @"Data Source=" + DBConnectionInfo.Instance.dataSourceName + ";UID=" + DBConnectionInfo.Instance.userID +
-                                    ";PWD=" + DBConnectionInfo.Instance.password + ";database=" + DBConnectionInfo.Instance.dataBaseName + ";Integrated Security=" + radioButtonDBISYes.Checked;
-                                
-                                objHelper.migrateAppUserToASPUsers(connSTR);
+                                objHelper.migrateAppUserToASPUsers(connStr);
                                 setProcessMsg("Convertion of AppUsers to AspUsers successfully completed");
                                 
                             }
 
                             //Alert user Hist scripts may be run by Team
-                            if (blnisErrorFound && chkHistTables.Checked)
+                            if (blnIsSuccess && chkHistTables.Checked)
                             {
                                 System.Windows.Forms.MessageBox.Show("Please run the Hist Table(s) script", "SmartWap");
                             }
 
                             //Creating DbSnap Script for Core
-                            if (blnisErrorFound && chkCoreDBSnap.Checked)
+                            if (blnIsSuccess && chkCoreDBSnap.Checked)
                             {
                                 DbProcessUIHelper dbHelper = new DbProcessUIHelper();
                                 if (dbHelper.createDbSnap(DBConnectionInfo.Instance.dataSourceName, DBConnectionInfo.Instance.userID, DBConnectionInfo.Instance.password, DBConnectionInfo.Instance.dataBaseName))
@@ -675,7 +669,7 @@ namespace dbprocessUI
                 }
                 // Navigation happens only after the work succeeds. After a failure the status page
                 // is already showing and none of this runs.
-                if (blnisErrorFound)
+                if (blnIsSuccess)
                 {
                     removeTabPage();
                     buttonPrevious.Enabled = true;
@@ -824,7 +818,7 @@ namespace dbprocessUI
             {
                 setProcessMsg("Creating New DataBase Started...");
                 String strErrMsg = String.Empty;
-                Boolean blnisErrorFound = true;
+                Boolean blnIsSuccess = true;
                 if (DbProcessUIHelper.createMSSQLDatabase(txtServerName.Text, txtNewDBName.Text, txtDBUserName.Text, txtDBPassword.Text, radioButtonDBISYes.Checked, txtNewDBLocation.Text, ref strErrMsg))
                 {
                     // Create is disabled once the main database exists, so a second click cannot
@@ -835,7 +829,7 @@ namespace dbprocessUI
                 }
                 else
                 {
-                    blnisErrorFound = false;
+                    blnIsSuccess = false;
                     setStatusPage("New Blank DataBase Creation Failed", strErrMsg);
                 }
 
@@ -843,7 +837,7 @@ namespace dbprocessUI
                 
                 
 
-                if (blnisErrorFound)
+                if (blnIsSuccess)
                 {
                     setProcessMsg("Creating New Image DataBase Started...");
                     strErrMsg = String.Empty;
@@ -855,7 +849,7 @@ namespace dbprocessUI
                     }
                     else
                     {
-                        blnisErrorFound = false;
+                        blnIsSuccess = false;
                         setStatusPage("New Blank Image DataBase Creation Failed", strErrMsg);
                     }
 
@@ -934,15 +928,15 @@ namespace dbprocessUI
         /// </summary>
         private void buttonTestConnection_Click(object sender, EventArgs e)
         {
-            DbConne dbConnctFrm = new DbConne();
-            dbConnctFrm.strServer = txtServerName.Text;
-            dbConnctFrm.strDatabase = txtNewDBName.Text;
-            dbConnctFrm.strUsr = txtDBUserName.Text;
-            dbConnctFrm.strPwd = txtDBPassword.Text;
-            dbConnctFrm.isSetCompanyInfo = false;
-            if (dbConnctFrm.ShowDialog() == DialogResult.OK)
+            DbConne dbConnectFrm = new DbConne();
+            dbConnectFrm.strServer = txtServerName.Text;
+            dbConnectFrm.strDatabase = txtNewDBName.Text;
+            dbConnectFrm.strUsr = txtDBUserName.Text;
+            dbConnectFrm.strPwd = txtDBPassword.Text;
+            dbConnectFrm.isSetCompanyInfo = false;
+            if (dbConnectFrm.ShowDialog() == DialogResult.OK)
             {
-                if (dbConnctFrm.strDatabase.Equals(txtNewDBName.Text))
+                if (dbConnectFrm.strDatabase.Equals(txtNewDBName.Text))
                 {
                     MessageBox.Show("Test connection succeeded");
                     buttonTestConnection.Enabled = false;
@@ -1032,7 +1026,7 @@ namespace dbprocessUI
             fod.Multiselect = false;
             fod.Filter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
             fod.DefaultExt = "xml";
-            fod.InitialDirectory = Environment.CurrentDirectory.ToString();
+            fod.InitialDirectory = Environment.CurrentDirectory;
             if (fod.ShowDialog() == DialogResult.OK)
             {
                 textBoxNewCoMastXMLFile.Text = fod.FileName;
@@ -1065,7 +1059,7 @@ namespace dbprocessUI
                             comboBoxA3LocID.DisplayMember = "Name";
                             comboBoxA3LocID.ValueMember = "LocSecID";
                             comboBoxA3LocID.DataSource = dsMasterLoc.Tables[0];
-                            // Clearing the text leaves no location chosen. plValidate then makes
+                            // Clearing the text leaves no location chosen. isValidPage then makes
                             // the user pick one.
                             comboBoxA3LocID.Text = string.Empty;
                         }
@@ -1104,7 +1098,7 @@ namespace dbprocessUI
                             DataRow r = dsSelectedMasterXMLInfo.Tables["Company"].Rows[0];
                             comboBoxA3SecID.SelectedValue = r["ActiveSecId"];
                             textBoxCompanySoftwareId.Text = r["SoftwareId"] == DBNull.Value ? string.Empty : r["SoftwareId"].ToString();
-                            textBoxCusomerID.Text = r["AisCustomerId"] == DBNull.Value ? String.Empty : r["AisCustomerId"].ToString();
+                            textBoxCustomerID.Text = r["AisCustomerId"] == DBNull.Value ? String.Empty : r["AisCustomerId"].ToString();
                             cmbCompanyType.SelectedValue = r["CompanyType"];
                             if (r.Table.Columns.Contains("SupportTeamId"))
                             {
@@ -1135,7 +1129,7 @@ namespace dbprocessUI
             DataRow row = dsNewCompany.Tables["Company"].Rows[0];
             row.BeginEdit();
 
-            // When the combo is in use, plValidate has already ensured a selection. This ToString
+            // When the combo is in use, isValidPage has already ensured a selection. This ToString
             // therefore has a value to work on.
             locID = comboBoxA3LocID.Visible ? comboBoxA3LocID.SelectedValue.ToString() : textBoxA3LocId.Text;
             // For location "BR1", the company ID is "COMP_BR1", and LocId, PhId and ActivePhID are
@@ -1151,7 +1145,7 @@ namespace dbprocessUI
             {
                 row["ActiveSecId"] = System.DBNull.Value;
             }
-            row["AisCustomerId"] = textBoxCusomerID.Text;
+            row["AisCustomerId"] = textBoxCustomerID.Text;
             row["LocId"] = row["ActivePhID"];
             row["PhId"] = row["ActivePhID"];
             row["MID"] = "#COMPANY";
@@ -1161,8 +1155,7 @@ namespace dbprocessUI
             // Only mode 1 records the MAC addresses of this host as the authorised PC.
             if (dbProcessType == 1)
             {
-                String sHostName = Dns.GetHostName();
-                row["AuthorisedPC"] = BusinessHelper.GetMAC_AddressListByHostName(sHostName);
+                row["AuthorisedPC"] = BusinessHelper.GetMAC_AddressListByHostName(Dns.GetHostName());
 
             }
             // The software ID comes from whichever control the mode shows, and the combo is
@@ -1227,8 +1220,8 @@ namespace dbprocessUI
                         // Every non-.scc file here must have a name of at least 8 characters, or
                         // Substring throws. Only files whose first 8 characters equal majorVer are
                         // recorded. The loop stops at the first failure.
-                        string ss = fInfo.Name.Substring(0, 8);
-                        if (ss.Equals(majorVer))
+                        string strFileVer = fInfo.Name.Substring(0, 8);
+                        if (strFileVer.Equals(majorVer))
                         {
                             isCreated = objHelper.updateDbVerScriptNameToOneTimeScriptTable(fInfo.Name, ref errorMsg);
                             if (!isCreated)
@@ -1340,22 +1333,22 @@ namespace dbprocessUI
             bool blnResult = true;
             AccountDS dsAc;
             string strAcmastId;
-            BusinessRules.Account accountForm = new BusinessRules.Account();
-            BusinessRules.MenuMast menuMastFrm = new BusinessRules.MenuMast();
+            BusinessRules.Account account = new BusinessRules.Account();
+            BusinessRules.MenuMast menuMast = new BusinessRules.MenuMast();
             // This sets the global software ID that the menu lookup and inserts below read.
             Settings.softwareInfo.softwareId = comboBoxCompanySoftwareId.SelectedValue.ToString();
-            string strMenuItemId = menuMastFrm.getMenuItemIdByFormID("WinUI.AccountDetail");
+            string strMenuItemId = menuMast.getMenuItemIdByFormID("WinUI.AccountDetail");
             ErrorData errData = new ErrorData();
             foreach (DataRow dr in tempAccountDs.Tables[0].Rows)
             {
                 string strAccName = Utility.CleanString(dr["Account"].ToString().Trim());
-                strAcmastId = accountForm.getByAccount(strAccName);
+                strAcmastId = account.getByAccount(strAccName);
                 if (!(strAcmastId != null && strAcmastId != String.Empty))
                 {
-                    strAcmastId = accountForm.getByPfix(dr["Pfix"].ToString());
+                    strAcmastId = account.getByPfix(dr["Pfix"].ToString());
                     if (!(strAcmastId != null && strAcmastId != String.Empty))
                     {
-                        if (!accountForm.isAcmastId(dr["AcmastId"].ToString()))
+                        if (!account.isAcmastId(dr["AcmastId"].ToString()))
                         {
                             dsAc = new AccountDS();
                             dsAc.Clear();
@@ -1378,9 +1371,9 @@ namespace dbprocessUI
                             drw["PartyRefType"] = 0;
                             drw["Grade"] = string.Empty;                            
                             drw["ShrinkType"] = 0;
-                            drw["LocId"] = m_HomeLocID;//
+                            drw["LocId"] = m_HomeLocID;
                             BusinessHelper.FillLink(dsAc, "Acmast", "AcmastId");
-                            blnResult = accountForm.insert(dsAc, errData);
+                            blnResult = account.insert(dsAc, errData);
                             if (!blnResult)
                             {
                                 MessageBox.Show("Inserting failed Account Head : " + strAccName);
@@ -1409,7 +1402,6 @@ namespace dbprocessUI
             labelStatusMsg.Text = strLabelMsg;
             labelStatusMsg.Refresh();
             txtLogFile.Text = strErrorMsg;
-            txtLogFile.Text = strErrorMsg;
             buttonNext.Enabled = false;
             buttonPrevious.Enabled = false;
         }
@@ -1424,7 +1416,7 @@ namespace dbprocessUI
         /// Used on the upgrade path, where the database already exists. All four connection fields
         /// are required, and whitespace alone counts as empty.
         /// </summary>
-        private bool plValidateForCoreAC()
+        private bool isValidForCoreAC()
         {
             if (String.IsNullOrEmpty(txtServerName.Text.Trim()))
             {

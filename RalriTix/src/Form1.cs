@@ -81,28 +81,28 @@ namespace RalriTix
 
 				// Switches are matched by case-insensitive prefix, so any argument beginning with
 				// one of these prefixes needs the connection arguments that follow.
-				if (args.GetValue(0).ToString().ToUpper().StartsWith("/ES") || args.GetValue(0).ToString().ToUpper().StartsWith("/EI") ||
-					args.GetValue(0).ToString().ToUpper().StartsWith("/S") || args.GetValue(0).ToString().ToUpper().StartsWith("/R") ||
-					args.GetValue(0).ToString().ToUpper().StartsWith("/XE") || args.GetValue(0).ToString().ToUpper().StartsWith("/I") ||
-					args.GetValue(0).ToString().ToUpper().StartsWith("/XI") || args.GetValue(0).ToString().ToUpper().StartsWith("/W") ||
-					args.GetValue(0).ToString().ToUpper().StartsWith("/SI") ||  args.GetValue(0).ToString().ToUpper().StartsWith("/FT") ||
-					args.GetValue(0).ToString().ToUpper().StartsWith("/RI") || args.GetValue(0).ToString().ToUpper().StartsWith("/MS") ||
-					args.GetValue(0).ToString().ToUpper().StartsWith("/MIS") || args.GetValue(0).ToString().ToUpper().StartsWith("/EIS") )
+				if (args[0].ToUpper().StartsWith("/ES") || args[0].ToUpper().StartsWith("/EI") ||
+					args[0].ToUpper().StartsWith("/S") || args[0].ToUpper().StartsWith("/R") ||
+					args[0].ToUpper().StartsWith("/XE") || args[0].ToUpper().StartsWith("/I") ||
+					args[0].ToUpper().StartsWith("/XI") || args[0].ToUpper().StartsWith("/W") ||
+					args[0].ToUpper().StartsWith("/SI") ||  args[0].ToUpper().StartsWith("/FT") ||
+					args[0].ToUpper().StartsWith("/RI") || args[0].ToUpper().StartsWith("/MS") ||
+					args[0].ToUpper().StartsWith("/MIS") || args[0].ToUpper().StartsWith("/EIS") )
 				{
 					// Initializations
 					string connectionKey, connProvider;
 					string connProviderType;
 					// Arguments two to four (connection key, provider, provider type) are
-					// required. With fewer arguments, GetValue throws.
-					connectionKey = args.GetValue(1).ToString();
-					connProvider = args.GetValue(2).ToString();
-					connProviderType = args.GetValue(3).ToString();
+					// required. With fewer arguments, the index throws.
+					connectionKey = args[1];
+					connProvider = args[2];
+					connProviderType = args[3];
 					
 					string mirrorLocation = string.Empty;
 					// The fifth argument, a mirror location, is optional and stays empty when
 					// absent.
 					if (args.Length > 4)
-						mirrorLocation = args.GetValue(4).ToString();
+						mirrorLocation = args[4];
 					// END Initializations
 
 					/* ADD connection info in the Connection List */
@@ -119,17 +119,17 @@ namespace RalriTix
 					}
 					BusinessHelper.setCompanyInfo(Common.Settings.companyInfo.ActivePHID);
 
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/ES"))
+					if(args[0].ToUpper().StartsWith("/ES"))
 					{
 						Application.Run(new dbprocessUI.ExportSubAc());
 					}
 
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/MS"))
+					if(args[0].ToUpper().StartsWith("/MS"))
 					{
 						Application.Run(new dbprocessUI.ExportShareMember());
 					}
 
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/MIS"))
+					if(args[0].ToUpper().StartsWith("/MIS"))
 					{
 						Application.Run(new dbprocessUI.ImageExportImport());
 						return;
@@ -137,32 +137,32 @@ namespace RalriTix
 
 					// Equals rather than StartsWith, so "/EIS" falls through to the
 					// mirror-location import below.
-					if (args.GetValue(0).ToString().ToUpper().Equals("/EI"))
+					if (args[0].ToUpper().Equals("/EI"))
 					{
 						Application.Run(new dbprocessUI.ImportSubAc());
 						return;
 					}
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/EIS"))
+					if(args[0].ToUpper().StartsWith("/EIS"))
 					{
 						Application.Run(new dbprocessUI.ImportSubAc(mirrorLocation));
 						return;
 					}
 
 					// "/SI" also starts with "/S", so this test must stay ahead of the "/S" test.
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/SI"))
+					if(args[0].ToUpper().StartsWith("/SI"))
 					{
 						Application.Run(new dbprocessUI.ImageSend());
 						return;
 					}
 
 					// "/RI" also starts with "/R", so this test must stay ahead of the "/R" test.
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/RI"))
+					if(args[0].ToUpper().StartsWith("/RI"))
 					{
 						Application.Run(new dbprocessUI.ImageReceive());
 						return;
 					}
 
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/S"))
+					if(args[0].ToUpper().StartsWith("/S"))
 					{
 						if (string.IsNullOrEmpty(mirrorLocation))
 							Application.Run(new dbprocessUI.DataSendNew());
@@ -171,37 +171,37 @@ namespace RalriTix
 						return;
 					}
 
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/R"))
+					if(args[0].ToUpper().StartsWith("/R"))
 					{
 						Application.Run(new dbprocessUI.DataReceiveNew());
 						return;
 					}
 					
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/XE"))
+					if(args[0].ToUpper().StartsWith("/XE"))
 					{
 						Application.Run(new dbprocessUI.ExportXMLNew());
 						return;
 					}
 
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/XI"))
+					if(args[0].ToUpper().StartsWith("/XI"))
 					{
 						Application.Run(new dbprocessUI.ImportXML());
 						return;
 					}
 
-					if(args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/I"))
+					if(args.Length >= 1 && args[0].ToUpper().StartsWith("/I"))
 					{
 						Application.Run(new dbprocessUI.DeployDB());
 						return;
 					}
 
-					if(args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/W"))
+					if(args.Length >= 1 && args[0].ToUpper().StartsWith("/W"))
 					{
 						Application.Run(new dbprocessUI.SmartDBUpWizard());
 						return;
 					}
 
-					if(args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/FT"))
+					if(args.Length >= 1 && args[0].ToUpper().StartsWith("/FT"))
 					{
 						Application.Run(new dbprocessUI.FileTransferFTP());
 					}
@@ -210,22 +210,22 @@ namespace RalriTix
 				{
 					// These switches take no connection arguments. "/D" opens the same window as
 					// running with no arguments.
-					if(args.GetValue(0).ToString().ToUpper().StartsWith("/D"))
+					if(args[0].ToUpper().StartsWith("/D"))
 					{
-						if(args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/D"))
+						if(args.Length >= 1 && args[0].ToUpper().StartsWith("/D"))
 						{
 							Application.Run(new dbprocessUI.DbProcess());
 						}
 					}
-					else if (args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/U"))
+					else if (args.Length >= 1 && args[0].ToUpper().StartsWith("/U"))
 					{
 						Application.Run(new dbprocessUI.FormToAdvUser());
 					}
-					else if (args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/I"))
+					else if (args.Length >= 1 && args[0].ToUpper().StartsWith("/I"))
 					{
 						Application.Run(new dbprocessUI.DeployDB());
 					}
-					else if (args.Length >= 1 && args.GetValue(0).ToString().ToUpper().StartsWith("/X"))
+					else if (args.Length >= 1 && args[0].ToUpper().StartsWith("/X"))
 					{
 						Application.Run(new dbprocessUI.XmlToDb());
 					}

@@ -562,7 +562,7 @@ namespace dbprocessUI
                                 if (dbProcessType == 7)//Only If Upgraded
                                 {
                                     string delQry = "Delete from MenuItem Where SoftwareID<>'#W'";
-                                    BusinessHelper.excuteAnyNonQuerySqlCommandString(delQry);
+                                    BusinessHelper.executeAnyNonQuerySqlCommandString(delQry);
                                 }
                                 if (DbProcessUIHelper.updateInBuiltXML(this))
                                 {

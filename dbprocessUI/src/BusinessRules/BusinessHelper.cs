@@ -50,7 +50,7 @@ namespace BusinessRules
             }
         }
 
-        public static int excuteAnyNonQuerySqlCommandString(string sql)
+        public static int executeAnyNonQuerySqlCommandString(string sql)
         {
             DataBase db = new DataBase();
             using (IDbConnection conn = db.GetConnection())
